@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class FlipButton : MonoBehaviour
+{
+	public GameObject Flip;
+	public static bool ShowGUI;
+	
+	/// <summary>
+	/// The flag is static and shared by every instance, and it starts false until some Start sets
+	/// it true.
+	/// </summary>
+	static FlipButton ()
+	{
+		ShowGUI = false;
+	}
+	
+	public virtual void Start ()
+	{
+		ShowGUI = true;
+	}
+	
+	public virtual void Update ()
+	{
+		bool a = true;
+		
+		if (ShowGUI == a) {
+			guiTexture.enabled = true;
+		} else {
+			guiTexture.enabled = false;
+		}
+		
+		if (ShowGUI == a) {
+			if (Input.touchCount > 0) {
+				for (int i = 0; i < Input.touchCount; i++) {
+					Touch b = Input.GetTouch(i);
+					// Only touches that begin on the texture count, so a held finger fires just
+					// once.
+					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+						this.Flip.active = false;
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ObjectTrigger3 : MonoBehaviour
+{
+	public GameObject TriggerObject1;
+	public GameObject TriggerObject2;
+	public GameObject TriggerObject3;
+
+	/// <summary>
+	/// All three objects are shown only when a Player-tagged collider enters.
+	/// </summary>
+	public virtual void OnTriggerEnter (Collider other)
+	{
+		if (other.tag == "Player") {
+			TriggerObject1.SetActive(true);
+			TriggerObject2.SetActive(true);
+			TriggerObject3.SetActive(true);
+		}
+	}
+}

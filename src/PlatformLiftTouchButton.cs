@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class PlatformLiftTouchButton : MonoBehaviour
+{
+	public GameObject PlatformControl;
+	public float Speed;
+	public Texture2D normalTexture;
+	public Texture2D activeTexture;
+	public static bool ShowGUI;
+	
+	static PlatformLiftTouchButton ()
+	{
+		ShowGUI = false;
+	}
+	
+	public virtual void Start ()
+	{
+		ShowGUI = true;
+	}
+	
+	public virtual void Update ()
+	{
+		bool a = true;
+		
+		if (ShowGUI == a) {
+			guiTexture.enabled = true;
+		} else {
+			guiTexture.enabled = false;
+		}
+		
+		if (ShowGUI == a) {
+			if (Input.touchCount > 0) {
+				for (int i = 0; i < Input.touchCount; i++) {
+					Touch b = Input.GetTouch(i);
+					// The move happens only on the frame a touch begins, so each tap moves the
+					// platform by Speed times deltaTime.
+					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+						guiTexture.texture = activeTexture;
+						PlatformControl.transform.Translate(Vector3.up * Speed * Time.deltaTime, Space.World);
+					}
+				}
+			} else {
+				guiTexture.texture = normalTexture;
+			}
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class RestartLevel : MonoBehaviour
+{
+	public PlayerDeathCounter targetScript;
+	public static bool ShowGUI;
+	
+	static RestartLevel ()
+	{
+		ShowGUI = false;
+	}
+	
+	public virtual void Start ()
+	{
+		ShowGUI = true;
+	}
+	
+	public virtual void Update ()
+	{
+		bool a = true;
+		
+		if (ShowGUI == a) {
+			guiTexture.enabled = true;
+		} else {
+			guiTexture.enabled = false;
+		}
+		
+		if (ShowGUI == a) {
+			if (Input.touchCount > 0) {
+				for (int i = 0; i < Input.touchCount; i++) {
+					Touch b = Input.GetTouch(i);
+					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+						// The death count is reset before the same scene is reloaded.
+						PlayerDeathCounter.PlayerDeaths = 0;
+						Application.LoadLevel(Application.loadedLevel);
+					}
+				}
+			}
+		}
+	}
+}

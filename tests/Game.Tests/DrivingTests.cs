@@ -24,7 +24,7 @@ public class DrivingTests : Scene
 	{
 		Level l = Keyboard(n);
 		Vector3 spin = l.wheelFront.rigidbody.angularVelocity;
-		l.body.rigidbody.velocity = new Vector3(10, 0, 0);
+		l.body.rigidbody.velocity = new Vector3(10.25f, 0, 0);
 		Host.SetAxis("Horizontal", 1);
 		Host.Frame();
 		// Velocity 50 × 1 × 0.02 × 10 = 10; torque back × 10 / 0.5 × 10 = 200, over one 0.02 s step.
@@ -33,7 +33,9 @@ public class DrivingTests : Scene
 		Assert.Equal(200, l.smoke.GetComponent<ParticleAnimator>().force.y, 3);
 		Assert.Equal(true, Static(l.moveType, "CarMoveRight"));
 		Assert.Equal(false, Static(l.moveType, "CarMoveLeft"));
+		// 10.25 m/s is 36.9 km/h, cut to 36.
 		Assert.Equal(36, Host.Get(l.move, "CurrentSpeedInKmph"));
+		Assert.Equal(36, Static(l.moveType, "CurrentSpeed"));
 
 		Host.SetAxis("Horizontal", -1);
 		Host.Frame();

@@ -6,15 +6,14 @@ using UnityEngine;
 /// </summary>
 public class Level
 {
-	public int number;
-	public GameObject car, body, wheelFront, wheelBack, centerOfMass, smoke, ensemble, gui;
+	public GameObject car, body, wheelFront, wheelBack, smoke, ensemble;
 	public GameObject forward, reverse, brake, forwardDisabled, reverseDisabled, pauseButton, restartButton;
 	public GameObject sfxOn, sfxOff, musicOn, musicOff, music, failedSound, victorySound;
 	public GameObject timerText, timer, normalTimer, redTimer, menu, checkTime, gold, silver, bronze, finish;
-	public MonoBehaviour move, touchGui, sound, forwardButton, reverseButton, brakeButton, grader;
+	public MonoBehaviour move, touchGui, sound;
 	public TimerScript timerScript;
 	public LevelUnlocker unlocker;
-	public Type moveType, guiType;
+	public Type moveType;
 }
 
 /// <summary>
@@ -76,10 +75,8 @@ public static class Scenes
 
 	public static Level BuildLevel (int n)
 	{
-		Level l = current = new Level { number = n };
-		string low = n <= 6 ? "Level" + n : "L" + n;
+		Level l = current = new Level();
 		l.moveType = Script("Level" + n + "Move");
-		l.guiType = Script("Level" + n + "GUI");
 
 		// The car first, so that its FixedUpdate sets the move flags before the engine sound reads them.
 		l.car = Host.Add("Car");
@@ -87,7 +84,7 @@ public static class Scenes
 		l.body = Host.Add("Body", "Truck");
 		l.body.AddComponent<Rigidbody>();
 		l.body.AddComponent<AudioSource>();
-		l.sound = Add(l.body, low + "CarSoundController");
+		l.sound = Add(l.body, (n <= 6 ? "Level" : "L") + n + "CarSoundController");
 		l.wheelFront = Host.Add("WheelFront");
 		l.wheelBack = Host.Add("WheelBack");
 		foreach (GameObject wheel in new[] { l.wheelFront, l.wheelBack })
@@ -95,8 +92,8 @@ public static class Scenes
 			wheel.AddComponent<SphereCollider>();
 			wheel.AddComponent<Rigidbody>();
 		}
-		l.centerOfMass = Host.Add("CoM");
-		l.centerOfMass.transform.localPosition = new Vector3(0, -0.5f, 0);
+		GameObject centerOfMass = Host.Add("CoM");
+		centerOfMass.transform.localPosition = new Vector3(0, -0.5f, 0);
 		l.smoke = Host.Add("Smoke");
 		l.smoke.AddComponent<ParticleAnimator>();
 		l.ensemble = Host.Add("Ensemble");
@@ -106,11 +103,11 @@ public static class Scenes
 
 		l.menu = Host.Add("Menu", active: false);
 		MenuManager menuManager = l.menu.AddComponent<MenuManager>();
-		l.gui = Host.Add("GUI");
-		l.touchGui = (MonoBehaviour) l.gui.AddComponent(l.guiType);
+		GameObject gui = Host.Add("GUI");
+		Type guiType = Script("Level" + n + "GUI");
+		l.touchGui = (MonoBehaviour) gui.AddComponent(guiType);
 		foreach (string texture in new[] { "LeftBtnTexture", "RightBtnTexture", "HandbrakeBtnTexture", "FlipBtnTexture", "ResetBtnTexture", "PauseBtnTexture" })
-			if (l.guiType.GetField(texture) != null)
-				Host.Set(l.touchGui, texture, new Texture { name = texture });
+			Host.Set(l.touchGui, texture, new Texture { name = texture });
 		Host.Set(l.touchGui, "TouchButtonsEnabledLocal", false);
 		Host.Set(l.touchGui, "TransparentStyle", new GUIStyle());
 		Host.Set(l.touchGui, "menuManager", menuManager);
@@ -143,20 +140,20 @@ public static class Scenes
 		l.timerScript.OGTimer = l.normalTimer;
 		l.timerScript.REDTimer = l.redTimer;
 		l.timerScript.FailedSound = l.failedSound;
-		l.forwardButton = Add(l.forward, n == 6 ? "L6Foward" : "L" + n + "Forward");
-		Host.Set(l.forwardButton, "Reverse", l.reverse);
-		Host.Set(l.forwardButton, "ReverseDisabled", l.reverseDisabled);
-		l.reverseButton = Add(l.reverse, "L" + n + "Reverse");
-		Host.Set(l.reverseButton, "Forward", l.forward);
-		Host.Set(l.reverseButton, "ForwardDisabled", l.forwardDisabled);
-		l.brakeButton = Add(l.brake, "Brake" + n);
-		Host.Set(l.brakeButton, "Forward", l.forward);
-		Host.Set(l.brakeButton, "Reverse", l.reverse);
-		Host.Set(l.brakeButton, "forwardDisabled", l.forwardDisabled);
-		Host.Set(l.brakeButton, "reverseDisabled", l.reverseDisabled);
-		foreach (MonoBehaviour button in new[] { l.forwardButton, l.reverseButton, l.brakeButton })
+		MonoBehaviour forwardButton = Add(l.forward, n == 6 ? "L6Foward" : "L" + n + "Forward");
+		Host.Set(forwardButton, "Reverse", l.reverse);
+		Host.Set(forwardButton, "ReverseDisabled", l.reverseDisabled);
+		MonoBehaviour reverseButton = Add(l.reverse, "L" + n + "Reverse");
+		Host.Set(reverseButton, "Forward", l.forward);
+		Host.Set(reverseButton, "ForwardDisabled", l.forwardDisabled);
+		MonoBehaviour brakeButton = Add(l.brake, "Brake" + n);
+		Host.Set(brakeButton, "Forward", l.forward);
+		Host.Set(brakeButton, "Reverse", l.reverse);
+		Host.Set(brakeButton, "forwardDisabled", l.forwardDisabled);
+		Host.Set(brakeButton, "reverseDisabled", l.reverseDisabled);
+		foreach (MonoBehaviour button in new[] { forwardButton, reverseButton, brakeButton })
 		{
-			if (button != l.brakeButton)
+			if (button != brakeButton)
 				Host.Set(button, "L" + n + "GameTimer", l.timer);
 			Host.Set(button, "normalTexture", new Texture2D { name = button.name });
 			Host.Set(button, "activeTexture", new Texture2D { name = button.name + "Active" });
@@ -166,11 +163,11 @@ public static class Scenes
 		l.silver = Host.Add("SilverTrophy", active: false);
 		l.bronze = Host.Add("BronzeTrophy", active: false);
 		l.checkTime = Host.Add("CheckTime", active: false);
-		l.grader = Add(l.checkTime, "CheckTimeL" + n);
-		Host.Set(l.grader, "timerScript", l.timerScript);
-		Host.Set(l.grader, "GoldTrophy", l.gold);
-		Host.Set(l.grader, "SilverTrophy", l.silver);
-		Host.Set(l.grader, "BronzeTrophy", l.bronze);
+		MonoBehaviour grader = Add(l.checkTime, "CheckTimeL" + n);
+		Host.Set(grader, "timerScript", l.timerScript);
+		Host.Set(grader, "GoldTrophy", l.gold);
+		Host.Set(grader, "SilverTrophy", l.silver);
+		Host.Set(grader, "BronzeTrophy", l.bronze);
 
 		l.finish = Host.Add("Finish");
 		l.unlocker = l.finish.AddComponent<LevelUnlocker>();

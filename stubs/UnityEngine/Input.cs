@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static float time { get { return (float) now; } }
 	}
 
-	public enum KeyCode { None, Space, P, R, Z, LeftArrow, RightArrow }
+	public enum KeyCode { Space, P, R, Z }
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 

@@ -6,11 +6,6 @@ using Xunit;
 
 public class LevelFlowTests : Scene
 {
-	static GameObject Player ()
-	{
-		return Host.Add("PlayerCar", "Player");
-	}
-
 	static void AssertControlsHidden (Level l)
 	{
 		Assert.True(l.menu.active);

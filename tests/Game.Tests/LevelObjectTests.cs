@@ -3,11 +3,6 @@ using Xunit;
 
 public class LevelObjectTests : Scene
 {
-	static GameObject Player ()
-	{
-		return Host.Add("PlayerCar", "Player");
-	}
-
 	static GameObject Stranger ()
 	{
 		return Host.Add("Crate");

@@ -119,7 +119,7 @@ public class MenuTests : Scene
 		Host.Frame();
 		Host.TriggerEnter(spikes.gameObject, Host.Add("Crate"));
 		Assert.Equal(0, PlayerDeathCounter.PlayerDeaths);
-		Host.TriggerEnter(spikes.gameObject, Host.Add("PlayerCar", "Player"));
+		Host.TriggerEnter(spikes.gameObject, Player());
 		Host.Frame();
 		Assert.Equal(1, PlayerDeathCounter.PlayerDeaths);
 		Assert.True(youDied && youDied.active);
@@ -140,7 +140,7 @@ public class MenuTests : Scene
 		youDied = Host.Add("YouDied", active: false);
 		DeathTrigger death = Host.Add("Turret").AddComponent<DeathTrigger>();
 		death.YouDied = youDied;
-		Host.TriggerEnter(death.gameObject, Host.Add("PlayerCar", "Player"));
+		Host.TriggerEnter(death.gameObject, Player());
 		Host.Frame();
 		Assert.True(l.car);
 		Host.TriggerEnter(death.gameObject, Host.Add("Bullet", "CBullet"));

@@ -21,6 +21,11 @@ public abstract class Scene
 		return Scenes.current;
 	}
 
+	protected static GameObject Player ()
+	{
+		return Host.Add("PlayerCar", "Player");
+	}
+
 	protected static object Static (Type type, string field)
 	{
 		return Host.Get(type, field);

@@ -23,7 +23,7 @@ public class AddTimePickup10 : MonoBehaviour
             // Adds ten seconds to the shared countdown; the local timer field is never changed
             // here.
             timerScript.timer = timerScript.timer + 10;
-            GameObject.Find("TimerText").guiText.text = "" + timer.ToString("0");
+            GameObject.Find("TimerText").guiText.text = "" + timerScript.timer.ToString("0");
             AudioSource.PlayClipAtPoint(collectSound, transform.position);
             AddTime.renderer.enabled = false;
             ShowText.SetActive(true);

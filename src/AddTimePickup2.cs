@@ -23,7 +23,7 @@ public class AddTimePickup2 : MonoBehaviour
             // Adds two seconds to the shared countdown; the local timer field is never changed
             // here.
             timerScript.timer = timerScript.timer + 2;
-            GameObject.Find("TimerText").guiText.text = "" + timer.ToString("0");
+            GameObject.Find("TimerText").guiText.text = "" + timerScript.timer.ToString("0");
             AudioSource.PlayClipAtPoint(collectSound, transform.position);
             AddTime.renderer.enabled = false;
             ShowText.SetActive(true);

@@ -23,7 +23,7 @@ public class DecreaseTimePickup2 : MonoBehaviour
             // Takes two seconds from the shared countdown; the local timer field is never changed
             // here.
             timerScript.timer = timerScript.timer - 2;
-            GameObject.Find("TimerText").guiText.text = "" + timer.ToString("0");
+            GameObject.Find("TimerText").guiText.text = "" + timerScript.timer.ToString("0");
             AudioSource.PlayClipAtPoint(collectSound, transform.position);
             DecreaseTime.renderer.enabled = false;
             ShowText.SetActive(true);

@@ -84,7 +84,7 @@ public class Level10GUI : MonoBehaviour
 				// RepeatButton fires every frame while held, so pausing repeats each frame;
 				// timeScale 0 and a paused AudioListener must be undone by whoever closes the
 				// menu.
-				if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80,80), PauseBtnTexture, TransparentStyle))  
+				if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80,80), PauseBtnTexture, TransparentStyle))  
 	            {  
 	                menuManager.gameObject.SetActive(true) ;
 					Time.timeScale = 0;

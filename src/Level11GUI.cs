@@ -75,7 +75,7 @@ public class Level11GUI : MonoBehaviour
 			
 			// Pausing sets the time scale to zero, which stops FixedUpdate and so the car physics,
 			// and mutes all audio. Resuming is left to the menu.
-			if(GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-400, 80,80),PauseBtnTexture,TransparentStyle))
+			if(GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-450, 80,80),PauseBtnTexture,TransparentStyle))
 			{
 				
 				menuManager.gameObject.SetActive(true);

@@ -83,7 +83,7 @@ TouchButtonsEnabledGlobal=false;
 													Level12Move.CarFlip = false;
 					}
 
-					if (GUI.RepeatButton (new Rect (Screen.width-120,Screen.height-400,80,80),PauseBtnTexture, TransparentStyle)) {
+					if (GUI.RepeatButton (new Rect (Screen.width-120,Screen.height-450,80,80),PauseBtnTexture, TransparentStyle)) {
 
 													// Pausing sets timeScale to 0, which stops
 													// FixedUpdate, and silences all audio. The menu must

@@ -64,7 +64,7 @@ public class Level13GUI : MonoBehaviour {
 	
 						// Pausing shows the menu, stops time and mutes audio. Undoing all three is
 						// left to the menu.
-						if (GUI.RepeatButton (new Rect (Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle)) {
+						if (GUI.RepeatButton (new Rect (Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle)) {
 								menuManager.gameObject.SetActive (true);
 								Time.timeScale = 0;
 								AudioListener.pause = true;

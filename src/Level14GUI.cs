@@ -89,7 +89,7 @@ public class Level14GUI : MonoBehaviour
 			}
 			// Pausing sets timeScale to 0, which stops FixedUpdate and the driving torque until
 			// something sets it back.
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 400), (float)80, (float)80), this.PauseBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 450), (float)80, (float)80), this.PauseBtnTexture, this.TransparentStyle))
 			{
 				this.menuManager.gameObject.SetActive(true);
 				Time.timeScale = 0f;

@@ -64,7 +64,7 @@ public class Level15GUI : MonoBehaviour
 						else
 								Level15Move.CarFlip = false;
 
-						if (GUI.RepeatButton (new Rect (Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle)) {
+						if (GUI.RepeatButton (new Rect (Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle)) {
 								menuManager.gameObject.SetActive (true);
 								// Freezes physics and audio; whatever closes the menu must restore
 								// timeScale and AudioListener.pause.

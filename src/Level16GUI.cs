@@ -82,7 +82,7 @@ public class Level16GUI : MonoBehaviour
 			Level16Move.CarFlip = false;
 		}
 
-		if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+		if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
 		{
 			menuManager.gameObject.SetActive(true);
 			// Pauses physics and sound; the menu must undo timeScale and AudioListener.pause to

@@ -81,7 +81,7 @@ public class Level17GUI : MonoBehaviour
             }
             
             // Pause stops time and audio; resuming is left to menuManager.
-            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
             {
                 menuManager.gameObject.SetActive(true);
                 Time.timeScale = 0;

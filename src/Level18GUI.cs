@@ -86,7 +86,7 @@ public class Level18GUI : MonoBehaviour
 			
 			// Pausing sets timeScale to 0, which halts FixedUpdate and so all torque until
 			// something restores it.
-			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
 			{
 				menuManager.gameObject.SetActive(true);
 				Time.timeScale = 0f;

@@ -72,7 +72,7 @@ public class Level19GUI : MonoBehaviour{
 
             // Setting timeScale to 0 stops FixedUpdate and the timer, and pausing the listener
             // mutes all audio. Restoring both is left to the menu.
-            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
             {
                 menuManager.gameObject.SetActive(true);
                 Time.timeScale = 0;

@@ -62,7 +62,7 @@ public class Level1GUI : MonoBehaviour
 			Level1Move.CarFlip = true; else
 			Level1Move.CarFlip = false;
 			// Pause freezes time and audio, and it shows the same menu as the timeout.
-			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
 			{
 				menuManager.gameObject.SetActive(true);
 				Time.timeScale = 0;

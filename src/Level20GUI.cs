@@ -92,7 +92,7 @@ public class Level20GUI : MonoBehaviour {
 					Level20Move.CarFlip = false;
 
 				// Pause Button
-				if (GUI.RepeatButton(new Rect (Screen.width - 120, Screen.height - 400, 80, 80),
+				if (GUI.RepeatButton(new Rect (Screen.width - 120, Screen.height - 450, 80, 80),
 				                     PauseBtnTexture, TransparentStyle)){
 					// Active the Menu Manager
 					menuManager.gameObject.SetActive(true);

@@ -87,7 +87,7 @@ public class Level2GUI : MonoBehaviour
 
             // Pausing freezes physics and scaled time and mutes audio; resuming is left to the
             // menu.
-            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle))
+            if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle))
             {
                 menuManager.gameObject.SetActive(true);
                 Time.timeScale = 0;

@@ -95,7 +95,7 @@ else
 Level4Move.CarFlip = false;
 
 //pause the game by pressing the pause button and show the menu
-if (GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-400, 80, 80),PauseBtnTexture, TransparentStyle))
+if (GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-450, 80, 80),PauseBtnTexture, TransparentStyle))
 {
 menuManager.gameObject.SetActive(true);
 // Stopping timeScale also stops FixedUpdate, so driving freezes; something else must restore it to

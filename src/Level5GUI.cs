@@ -87,7 +87,7 @@ public class Level5GUI : MonoBehaviour
 
 					// Pause freezes game time and audio, and opens the menu.
 					if (GUI.RepeatButton(new Rect(Screen.width - (105 + 15), 
-                    Screen.height - (80 + 320), 80, 80), PauseBtnTexture, TransparentStyle))
+                    Screen.height - (80 + 370), 80, 80), PauseBtnTexture, TransparentStyle))
 					{
                     	menuManager.gameObject.SetActive(true);
 						Time.timeScale = 0;

@@ -57,7 +57,7 @@ public class Level6GUI : MonoBehaviour
 				} else {
 						Level6Move.CarFlip = false;
 					}
-				if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 400, 80, 80), PauseBtnTexture, TransparentStyle)) {
+				if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), PauseBtnTexture, TransparentStyle)) {
 					menuManager.gameObject.SetActive(true);
 					// Pausing sets the time scale to zero and mutes audio; restoring both is left
 					// to the menu.

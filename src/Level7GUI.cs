@@ -63,11 +63,11 @@ public class Level7GUI : MonoBehaviour {
 			
 			// Pausing sets the timeScale to 0, which halts FixedUpdate and muffles audio.
 			// Something else must restore both.
-			if(GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-400, 80,80), PauseBtnTexture,TransparentStyle))
+			if(GUI.RepeatButton(new Rect(Screen.width-120, Screen.height-450, 80,80), PauseBtnTexture,TransparentStyle))
 			{
 				menuManager.gameObject.SetActive(true);
-				// The rectangle here spans 80 pixels, from height-400 to height-320, so it
-				// overlaps the flip button, which starts at height-350.
+				// The rectangle here spans 80 pixels, from height-450 to height-370, so it
+				// stays clear of the flip button, which starts at height-350.
 				Time.timeScale = 0;
 				AudioListener.pause = true;
 			}

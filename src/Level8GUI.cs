@@ -64,8 +64,8 @@ public class Level8GUI : MonoBehaviour {
 				else
 						Level8Move.CarFlip = false;
 				
-				// This rectangle overlaps the flip button by 30 px vertically.
-				if (GUI.RepeatButton (new Rect(Screen.width - 120 , Screen.height - 400, 80, 80), PauseBtnTexture , TransparentStyle)){
+				// This rectangle sits 20 px above the flip button.
+				if (GUI.RepeatButton (new Rect(Screen.width - 120 , Screen.height - 450, 80, 80), PauseBtnTexture , TransparentStyle)){
 						menuManager.gameObject.SetActive(true);
 						// A timeScale of 0 freezes FixedUpdate, so the car stops until something
 						// restores the scale.

@@ -63,8 +63,8 @@ public class Level9GUI : MonoBehaviour {
 			else
 				Level9Move.CarFlip = false;
 			
-			// This overlaps the flip button's rectangle by 30 px vertically.
-			if (GUI.RepeatButton (new Rect(Screen.width - 120 , Screen.height - 400, 80, 80), PauseBtnTexture , TransparentStyle)){
+			// This sits 20 px above the flip button's rectangle.
+			if (GUI.RepeatButton (new Rect(Screen.width - 120 , Screen.height - 450, 80, 80), PauseBtnTexture , TransparentStyle)){
 				menuManager.gameObject.SetActive(true);
 				// Physics stops at a timeScale of 0 until something restores the scale.
 				Time.timeScale = 0;

@@ -122,9 +122,10 @@ public class DrivingTests : Scene
 		Host.Frame();
 		Assert.True(l.wheelBack.rigidbody.freezeRotation);
 
-		Host.SetMouse(OnScreenButton(80, 310), true);
+		Host.SetMouse(OnScreenButton(80, 340), true);
 		Host.Frame();
 		Assert.Equal(true, Static(l.moveType, "CarFlip"));
+		Assert.False(l.menu.active);
 		Host.Frame();
 		Assert.Equal(0.2f, l.car.transform.position.y, 4);
 

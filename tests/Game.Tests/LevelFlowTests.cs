@@ -66,6 +66,7 @@ public class LevelFlowTests : Scene
 
 		Host.TriggerEnter(pickup, Player());
 		Assert.Equal(15 + seconds, l.timerScript.timer, 3);
+		Assert.Equal((15 + seconds).ToString(), l.timerText.guiText.text);
 		Assert.False(pickup.renderer.enabled);
 		Assert.True(text.active);
 		Assert.Contains(clip, AudioSource.playedAtPoint);

@@ -21,11 +21,10 @@ public class Brake1 : MonoBehaviour
 	/// instances share it.
 	/// </summary>
 	public virtual void  Update (){
-		var visible = true;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		guiTexture.enabled = true; else
 		guiTexture.enabled = false;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)

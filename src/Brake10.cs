@@ -20,11 +20,10 @@ public class Brake10 : MonoBehaviour
 	/// This is the same as Brake1, but it drives the static flags in Level10Move.
 	/// </summary>
 	public virtual void  Update (){
-		var visible = true;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		guiTexture.enabled = true; else
 		guiTexture.enabled = false;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)

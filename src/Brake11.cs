@@ -27,8 +27,7 @@ public class Brake11 : MonoBehaviour
 	 
 	public virtual void Update ()
 	{
-	bool toggle = true;	 
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -38,7 +37,7 @@ public class Brake11 : MonoBehaviour
 		}
 			
 	 
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 			if (Input.touchCount > 0)
 			{
 				for (var i = 0; i < Input.touchCount; i++) // Okay at this point finally I can get MULTITOUCH too!!

@@ -25,13 +25,12 @@ public class Brake12 : MonoBehaviour {
 	/// </summary>
 	void Update() 
 	{
-		bool i = true;
-		if(ShowGUI == i)
+		if(ShowGUI)
 			guiTexture.enabled=true;
 		else
 			guiTexture.enabled=false;
 		
-		if(ShowGUI == i)
+		if(ShowGUI)
 			if(Input.touchCount>0)
 		{
 			for(int j=0;j<Input.touchCount;j++)

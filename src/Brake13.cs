@@ -22,9 +22,8 @@ public virtual void Start () {
 	
 public virtual void Update () {
 
-			bool bTrue = true;
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					guiTexture.enabled = true;
 			} else {
@@ -32,7 +31,7 @@ public virtual void Update () {
 					guiTexture.enabled = false;
 			}
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					// The handbrake is released and the drive buttons come back only when every
 					// touch has ended.

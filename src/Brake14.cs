@@ -21,14 +21,13 @@ public class Brake14 : MonoBehaviour {
 	
 	public void  Update (){		
 		
-		var ShowButtons = true;
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			guiTexture.enabled = true;
 		}else{
 			guiTexture.enabled = false;
 		}
 		
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			// Releasing every touch restores both drive buttons and clears the handbrake. The
 			// drive axis is left at zero until another button sets it.
 			if(Input.touchCount >0){

@@ -34,8 +34,7 @@ public class Brake15 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((Brake15.ShowGUI == flag))
+		if ((Brake15.ShowGUI))
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -43,7 +42,7 @@ public class Brake15 : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((Brake15.ShowGUI == flag))
+		if ((Brake15.ShowGUI))
 		{
 			if ((Input.touchCount > 0))
 			{

@@ -24,14 +24,13 @@ public class Brake16 : MonoBehaviour
 	
 		public virtual void Update ()
 		{
-				bool zero = true;
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						GetComponent<GUITexture>().enabled = true;
 				} else {
 						GetComponent<GUITexture>().enabled = false;
 				}
 
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						// A touch that begins elsewhere does nothing here, but any touch still
 						// blocks the release branch below.
 						if (Input.touchCount > 0) {

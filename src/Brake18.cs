@@ -22,12 +22,10 @@ public class Brake18 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag;
 		int i;
 		Touch finger;
 
-        flag = true;
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			guiTexture.enabled = true;
 		}
@@ -36,7 +34,7 @@ public class Brake18 : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			// Any touch anywhere keeps the brake state; it is released only when no finger is on
 			// the screen at all.

@@ -22,12 +22,10 @@ public class Brake19 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag;
 		int i;
 		Touch finger;
 
-        flag = true;
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			guiTexture.enabled = true;
 		}
@@ -36,7 +34,7 @@ public class Brake19 : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			// The brake holds until no finger is on the screen.
 			if (Input.touchCount > 0)

@@ -25,8 +25,7 @@ public class Brake20 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool hasShowGUI = true;
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             guiTexture.enabled = true;
         }
@@ -35,7 +34,7 @@ public class Brake20 : MonoBehaviour
             guiTexture.enabled = false;
         }
 
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             // Any touch anywhere keeps the brake held; release runs only once no finger remains on
             // screen.

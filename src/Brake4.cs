@@ -27,16 +27,15 @@ ShowGUI = true;
 // Update is called once per frame
 public void Update () {
 
-bool gui = true;
 
-if (ShowGUI == gui)
+if (ShowGUI)
 guiTexture.enabled = true;
 else guiTexture.enabled = false;
 
 
 // The else belongs to the touchCount test, so the button resets and releases the handbrake only
 // once no finger is down.
-if (ShowGUI == gui)
+if (ShowGUI)
 
 if (Input.touchCount > 0)
 {

@@ -27,16 +27,15 @@ ShowGUI = true;
 // Update is called once per frame
 public void Update () {
 
-bool gui = true;
 
-if (ShowGUI == gui)
+if (ShowGUI)
 guiTexture.enabled = true;
 else guiTexture.enabled = false;
 
 
 // The else below pairs with the touchCount test, so lifting every finger releases the brake and
 // restores both drive buttons.
-if (ShowGUI == gui)
+if (ShowGUI)
 
 if (Input.touchCount > 0)
 {

@@ -17,14 +17,12 @@ void Start()
 	
     void Update()
     {
-		bool Yes = true;
-		
-		if (ShowGUI == (Yes)) 
+		if (ShowGUI) 
 		guiTexture.enabled = true;
        else
         guiTexture.enabled = false;
 		
-		  if ((ShowGUI == (Yes))) 
+		  if (ShowGUI) 
 		  { 	
 			if (Input.touchCount > 0)
  			 	{

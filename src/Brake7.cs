@@ -23,13 +23,12 @@ public class Brake7 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
 		}
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 		if ((Input.touchCount > 0)) {
 				for (int touchIndex = 0; touchIndex < Input.touchCount; touchIndex++) {
 					Touch touch = Input.GetTouch(touchIndex);

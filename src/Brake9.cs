@@ -22,15 +22,13 @@ public class Brake9 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		var ShowGUI_ = true;
-		
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		}
 		else {
 			guiTexture.enabled = false;
 		}	
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 		    
 		if (Input.touchCount > 0)
 		{

@@ -34,10 +34,8 @@ public class L10CarSoundController : MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate ()
     {
-    	bool toggle = true;
-    	
        // If carmove is true...
-		if (Level10Move.CarMoveLeft == toggle)
+		if (Level10Move.CarMoveLeft)
 		{
             // Is pitch at its max? If NO, then...
             if (audio.pitch >= MaxPitch) { }
@@ -49,7 +47,7 @@ public class L10CarSoundController : MonoBehaviour
             }
         }
         // If carmove is true...
-		else if (Level10Move.CarMoveRight == toggle)
+		else if (Level10Move.CarMoveRight)
 		{
             // Is pitch at its max? If NO, then...
             if (audio.pitch >= MaxPitch) { }

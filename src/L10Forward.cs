@@ -25,8 +25,7 @@ public class L10Forward : MonoBehaviour
 	 
 	public virtual void Update ()
 	{
-	bool toggle = true;	 
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -38,7 +37,7 @@ public class L10Forward : MonoBehaviour
 	 
 		// Any frame with no touches at all resets the button and clears axisH and both move flags,
 		// so holding is not tracked per finger; a second, unrelated touch keeps the car driving.
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 			if (Input.touchCount > 0)
 			{
 				for (var i = 0; i < Input.touchCount; i++) // Okay at this point finally I can get MULTITOUCH too!!

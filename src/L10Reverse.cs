@@ -25,8 +25,7 @@ public class L10Reverse : MonoBehaviour
 	 
 	public virtual void Update ()
 	{
-	bool toggle = true;	 
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -38,7 +37,7 @@ public class L10Reverse : MonoBehaviour
 	 
 		// Releasing every touch also clears the move input written by L10Forward, because both
 		// buttons share the static flags on Level10Move.
-		if (ShowGUI == toggle)
+		if (ShowGUI)
 			if (Input.touchCount > 0)
 			{
 				for (var i = 0; i < Input.touchCount; i++) // Okay at this point finally I can get MULTITOUCH too!!

@@ -22,8 +22,7 @@ public class L11CarSoundController : MonoBehaviour {
 	
 	void FixedUpdate () 
 	{
-		bool i = true;
-		if(Level11Move.CarMoveLeft ==i)
+		if(Level11Move.CarMoveLeft)
 		{
 			if(audio.pitch >= MaxPitch)
 			{
@@ -37,7 +36,7 @@ public class L11CarSoundController : MonoBehaviour {
 				audio.pitch += Time.deltaTime / TimeToIncrease;
 			}
 		}
-		else if(Level11Move.CarMoveRight ==i) 
+		else if(Level11Move.CarMoveRight) 
 		{
 			if(audio.pitch >= MaxPitch)
 			{

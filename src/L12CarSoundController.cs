@@ -19,9 +19,8 @@ public class L12CarSoundController : MonoBehaviour {
 	/// </summary>
 	public virtual void FixedUpdate () {
 
-			bool bTrue= true;
 
-			if (Level12Move.CarMoveLeft == bTrue) {
+			if (Level12Move.CarMoveLeft) {
 					
 				if (audio.pitch < MaxPitch)
 				{		
@@ -30,7 +29,7 @@ public class L12CarSoundController : MonoBehaviour {
 					audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
 				}
 							
-			}else if (Level12Move.CarMoveRight == bTrue){
+			}else if (Level12Move.CarMoveRight){
 
 				if (audio.pitch < MaxPitch)
 				{		

@@ -21,9 +21,8 @@ public virtual void Start () {
 
 public virtual void Update () {
 
-			bool bTrue = true;
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					guiTexture.enabled = true;
 			} else {
@@ -31,7 +30,7 @@ public virtual void Update () {
 					guiTexture.enabled = false;
 			}
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					// With no touches at all the button is released. Pressing is only detected on
 					// TouchPhase.Began, so a held finger keeps the drive state until every touch

@@ -21,9 +21,8 @@ public virtual void Start () {
 	
 public virtual void Update () {
 
-			bool bTrue = true;
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					guiTexture.enabled = true;
 			} else {
@@ -31,7 +30,7 @@ public virtual void Update () {
 					guiTexture.enabled = false;
 			}
 
-			if (ShowGUI == bTrue) {
+			if (ShowGUI) {
 
 					// The car is released only when every touch has ended; lifting one finger
 					// while another stays down keeps the reverse state.

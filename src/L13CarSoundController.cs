@@ -18,16 +18,15 @@ public class L13CarSoundController : MonoBehaviour {
 	
 	public void FixedUpdate (){
 		
-		var GoForward = true;
 		
-		if(Level13Move.CarMoveLeft == GoForward){
+		if(Level13Move.CarMoveLeft){
 			if (audio.pitch < MaxPitch){
 				// With TimeToIncrease 1 the pitch climbs about 1 per second, so going from 1 to
 				// 1.8 takes roughly 0.8 s. The last step can overshoot MaxPitch by one frame's
 				// increment.
 				audio.pitch = audio.pitch + Time.deltaTime/TimeToIncrease;
 			}
-		}else if(Level13Move.CarMoveRight == GoForward){
+		}else if(Level13Move.CarMoveRight){
 			if (audio.pitch < MaxPitch){
 				audio.pitch = audio.pitch + Time.deltaTime/TimeToIncrease;
 		}

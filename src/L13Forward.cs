@@ -21,14 +21,13 @@ public class L13Forward : MonoBehaviour {
 	
 	public void  Update (){		
 
-		var ShowButtons = true;
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			guiTexture.enabled = true;
 		}else{
 			guiTexture.enabled = false;
 		}
 
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			// Only a touch that begins on the button sets the drive state, which then holds until
 			// every finger lifts. The release branch runs only when no touches remain.
 			if(Input.touchCount >0){

@@ -21,14 +21,13 @@ public class L13Reverse : MonoBehaviour {
 		
 	public void  Update (){
 		
-		var ShowButtons = true;
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			guiTexture.enabled = true;
 		}else{
 			guiTexture.enabled = false;
 		}
 		
-		if(ShowGUI == ShowButtons){
+		if(ShowGUI){
 			// The drive state holds until the screen has no touches at all, even if the held
 			// finger slides off the button.
 			if(Input.touchCount >0){

@@ -17,13 +17,12 @@ public class L14CarSoundController : MonoBehaviour {
 	
 	public void FixedUpdate (){
 		
-		var GoForward = true;
 		
-		if(Level14Move.CarMoveLeft == GoForward){
+		if(Level14Move.CarMoveLeft){
 			if (audio.pitch < MaxPitch){
 				audio.pitch = audio.pitch + Time.deltaTime/TimeToIncrease;
 			}
-		}else if(Level14Move.CarMoveRight == GoForward){
+		}else if(Level14Move.CarMoveRight){
 			if (audio.pitch < MaxPitch){
 				audio.pitch = audio.pitch + Time.deltaTime/TimeToIncrease;
 			}

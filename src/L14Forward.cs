@@ -32,8 +32,7 @@ public class L14Forward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((L14Forward.ShowGUI == flag))
+		if ((L14Forward.ShowGUI))
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -41,7 +40,7 @@ public class L14Forward : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L14Forward.ShowGUI == flag))
+		if ((L14Forward.ShowGUI))
 		{
 			if ((Input.touchCount > 0))
 			{

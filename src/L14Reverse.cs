@@ -32,8 +32,7 @@ public class L14Reverse : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((L14Reverse.ShowGUI == flag))
+		if ((L14Reverse.ShowGUI))
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -41,7 +40,7 @@ public class L14Reverse : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L14Reverse.ShowGUI == flag))
+		if ((L14Reverse.ShowGUI))
 		{
 			if ((Input.touchCount > 0))
 			{

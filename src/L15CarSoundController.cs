@@ -29,8 +29,7 @@ public class L15CarSoundController : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool flag = true;
-		if ((Level15Move.CarMoveLeft == flag))
+		if ((Level15Move.CarMoveLeft))
 		{
 			if ((this.audio.pitch >= this.MaxPitch))
 			{
@@ -42,7 +41,7 @@ public class L15CarSoundController : MonoBehaviour
 				this.audio.pitch = (this.audio.pitch + (Time.deltaTime / this.TimeToIncrease));
 			}
 		}
-		else if ((Level15Move.CarMoveRight == flag))
+		else if ((Level15Move.CarMoveRight))
 		{
 			if ((this.audio.pitch >= this.MaxPitch))
 			{

@@ -32,8 +32,7 @@ public class L15Forward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((L15Forward.ShowGUI == flag))
+		if ((L15Forward.ShowGUI))
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -41,7 +40,7 @@ public class L15Forward : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L15Forward.ShowGUI == flag))
+		if ((L15Forward.ShowGUI))
 		{
 			if ((Input.touchCount > 0))
 			{

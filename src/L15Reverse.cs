@@ -32,8 +32,7 @@ public class L15Reverse : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((L15Reverse.ShowGUI == flag))
+		if ((L15Reverse.ShowGUI))
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -41,7 +40,7 @@ public class L15Reverse : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L15Reverse.ShowGUI == flag))
+		if ((L15Reverse.ShowGUI))
 		{
 			if ((Input.touchCount > 0))
 			{

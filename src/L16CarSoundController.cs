@@ -28,15 +28,14 @@ public class L16CarSoundController : MonoBehaviour
 		
 		public virtual void FixedUpdate ()
 		{
-				bool zero = true;
-				if (Level16Move.CarMoveLeft == zero) {
+				if (Level16Move.CarMoveLeft) {
 						if (GetComponent<AudioSource> ().pitch < MaxPitch) {
 								// Pitch can overshoot MaxPitch by up to one step; with the
 								// defaults it goes from 1 to 1.8 in about 0.8 s.
 								GetComponent<AudioSource> ().pitch += Time.deltaTime / TimeToIncrease;
 						}
 				} else
-						if (Level16Move.CarMoveRight == zero) {
+						if (Level16Move.CarMoveRight) {
 								if (GetComponent<AudioSource> ().pitch < MaxPitch) {
 										GetComponent<AudioSource> ().pitch += Time.deltaTime / TimeToIncrease;			
 								}

@@ -20,14 +20,13 @@ public class L16Forward : MonoBehaviour
 
 		public virtual void Update ()
 		{
-				bool zero = true;
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						GetComponent<GUITexture>().enabled = true;
 				} else {
 						GetComponent<GUITexture>().enabled = false;
 				}
 
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						// Holding any touch keeps the car going forward once this button has been
 						// pressed, even after the finger moves off it.
 						if (Input.touchCount > 0) {

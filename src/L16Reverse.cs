@@ -20,14 +20,13 @@ public class L16Reverse : MonoBehaviour
 
 		public virtual void Update ()
 		{
-				bool zero = true;
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						GetComponent<GUITexture>().enabled = true;
 				} else {
 						GetComponent<GUITexture>().enabled = false;
 				}
 
-				if (ShowGUI == zero) {
+				if (ShowGUI) {
 						if (Input.touchCount > 0) {
 								for (int i = 0; i < Input.touchCount; i++) {
 										Touch myTouch = Input.GetTouch (i);

@@ -26,10 +26,8 @@ public class L18CarSoundController : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		bool flag;
 
-		flag = true;
-		if (Level18Move.CarMoveLeft == flag)
+		if (Level18Move.CarMoveLeft)
 		{
 			// The check runs before the step, so pitch can overshoot MaxPitch by up to one step;
 			// with TimeToIncrease 1 that is one fixed-step delta.
@@ -40,7 +38,7 @@ public class L18CarSoundController : MonoBehaviour
 		}
 		else
 		{
-			if (Level18Move.CarMoveRight == flag)
+			if (Level18Move.CarMoveRight)
 			{
 				if (!(audio.pitch >= MaxPitch))
 				{

@@ -21,12 +21,10 @@ public class L18Forward : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag;
 		int i;
 		Touch finger;
 
-        flag = true;
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			guiTexture.enabled = true;
 		}
@@ -35,7 +33,7 @@ public class L18Forward : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			// State is released only when no finger touches the screen.
 			if (Input.touchCount > 0)

@@ -21,12 +21,10 @@ public class L18Reverse : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag;
 		int i;
 		Touch finger;
 
-        flag = true;
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			guiTexture.enabled = true;
 		}
@@ -35,7 +33,7 @@ public class L18Reverse : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == flag)
+		if (ShowGUI)
 		{
 			// Release happens only when every finger lifts, so holding another button keeps
 			// reverse active.

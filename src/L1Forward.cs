@@ -20,11 +20,10 @@ public class L1Forward : MonoBehaviour
 	/// script writes last in a frame sets the drive input.
 	/// </summary>
 	public virtual void  Update (){
-		var visible = true;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		guiTexture.enabled = true; else
 		guiTexture.enabled = false;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)

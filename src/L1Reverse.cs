@@ -20,11 +20,10 @@ public class L1Reverse : MonoBehaviour
 	/// which Level1Move reads as backwards.
 	/// </summary>
 	public virtual void  Update (){
-		var visible = true;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		guiTexture.enabled = true; else
 		guiTexture.enabled = false;
-		if (ShowGUI == visible)
+		if (ShowGUI)
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)

@@ -28,8 +28,7 @@ public class L20CarSoundController : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool hasCarMoveLeft = true;
-        if (Level20Move.CarMoveLeft == hasCarMoveLeft)
+        if (Level20Move.CarMoveLeft)
         {
             if (audio.pitch < MaxPitch)
             {
@@ -40,7 +39,7 @@ public class L20CarSoundController : MonoBehaviour
         }
         else
         {
-            if (Level20Move.CarMoveRight == hasCarMoveLeft)
+            if (Level20Move.CarMoveRight)
             {
                 if (audio.pitch < MaxPitch)
                 {

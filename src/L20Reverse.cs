@@ -24,8 +24,7 @@ public class L20Reverse : MonoBehaviour
 
     public virtual void Update()
     {
-        bool hasShowGUI = true;
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             guiTexture.enabled = true;
         }
@@ -34,7 +33,7 @@ public class L20Reverse : MonoBehaviour
             guiTexture.enabled = false;
         }
 
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             // Any touch anywhere keeps the button held; the release branch runs only once no
             // finger remains on screen.

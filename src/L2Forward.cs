@@ -28,8 +28,7 @@ public class L2Forward : MonoBehaviour
 
     public virtual void Update()
     {
-        bool hasShowGUI = true;
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             guiTexture.enabled = true;
         }
@@ -38,7 +37,7 @@ public class L2Forward : MonoBehaviour
             guiTexture.enabled = false;
         }
 
-        if (ShowGUI == hasShowGUI)
+        if (ShowGUI)
         {
             // Any touch anywhere keeps the button held; the release branch runs only once no
             // finger remains on screen.

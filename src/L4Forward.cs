@@ -29,18 +29,17 @@ public class L4Forward : MonoBehaviour
 	public void Update ()
 	{
 
-	bool gui = true;
 
 
 	
 	
-	if (ShowGUI == gui)
+	if (ShowGUI)
 	guiTexture.enabled = true;
 	else guiTexture.enabled = false;
 
 
 				//only handle touches while the guitexture is shown
-				if (ShowGUI == gui)
+				if (ShowGUI)
 	
 			//if there are touches	
 			if (Input.touchCount > 0)

@@ -28,18 +28,17 @@ public class L4Reverse : MonoBehaviour
 		// Update is called once per frame
 		public void Update () {
 		
-		bool gui = true;
 
 
 		
 		
-		if (ShowGUI == gui)
+		if (ShowGUI)
 		guiTexture.enabled = true;
 		else guiTexture.enabled = false;
 
 
 					//only handle touches while the guitexture is shown
-					if (ShowGUI == gui)
+					if (ShowGUI)
 		
 				//if there are touches	
 				if (Input.touchCount > 0)

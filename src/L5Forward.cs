@@ -20,14 +20,12 @@ void Start()
 	
     void Update()
     {
-		bool Yes = true;
-		
-		if (ShowGUI == (Yes)) 
+		if (ShowGUI) 
 		guiTexture.enabled = true;
        else
         guiTexture.enabled = false;
 		
-		  if ((ShowGUI == (Yes))) 
+		  if (ShowGUI) 
 		  { 	
 			// Releasing all touches resets the button and stops the car. Any single touch, even
 			// one outside the button, leaves the state as it is.

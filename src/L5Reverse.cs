@@ -20,14 +20,12 @@ void Start()
 	
     void Update()
     {
-		bool Yes = true;
-		
-		if (ShowGUI == (Yes)) 
+		if (ShowGUI) 
 		guiTexture.enabled = true;
        else
         guiTexture.enabled = false;
 		
-		  if ((ShowGUI == (Yes))) 
+		  if (ShowGUI) 
 		  { 	
 			// The controls are released only when no finger touches the screen. A touch elsewhere
 			// keeps the car reversing.

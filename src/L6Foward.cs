@@ -22,13 +22,12 @@ public class L6Foward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
 		}
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 		// A touch that began on this texture starts forward driving and enables the game timer.
 		// Later frames of the same touch do nothing here, so the state holds only until no finger
 		// touches the screen.

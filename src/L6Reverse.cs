@@ -22,13 +22,12 @@ public class L6Reverse : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
 		}
-		if (ShowGUI == value) {
+		if (ShowGUI) {
 		// Only a touch that began on this texture counts; releasing every finger restores the
 		// forward button and stops driving.
 		if ((Input.touchCount > 0)) {

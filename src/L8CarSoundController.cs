@@ -20,13 +20,12 @@ public class L8CarSoundController : MonoBehaviour {
 	/// 0.56 s.
 	/// </summary>
 	public virtual void  FixedUpdate (){
-		var MoveLeft = true;
-		if (Level8Move.CarMoveLeft == MoveLeft) {
+		if (Level8Move.CarMoveLeft) {
 						// The cap is checked before adding, so pitch can overshoot MaxPitch by up
 						// to one step.
 						if (!(audio.pitch >= MaxPitch))
 								audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
-				} else if (Level8Move.CarMoveRight == MoveLeft) {
+				} else if (Level8Move.CarMoveRight) {
 						if (!(audio.pitch >= MaxPitch))
 								audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
 						

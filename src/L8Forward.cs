@@ -26,15 +26,13 @@ public class L8Forward : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		var ShowGUI_ = true;
-		
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		}
 		else {
 			guiTexture.enabled = false;
 		}	
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 		    
 		// Any touch anywhere keeps the last state, and forward only engages on the frame a touch
 		// begins on this button.

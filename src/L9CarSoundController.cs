@@ -19,13 +19,12 @@ public class L9CarSoundController : MonoBehaviour {
 	/// 0.56 s back down.
 	/// </summary>
 	public virtual void  FixedUpdate (){
-		var MoveLeft = true;
-		if (Level9Move.CarMoveLeft == MoveLeft) {
+		if (Level9Move.CarMoveLeft) {
 						// The cap is checked before adding, so pitch may go a little above
 						// MaxPitch.
 						if (!(audio.pitch >= MaxPitch))
 								audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
-				} else if (Level9Move.CarMoveRight == MoveLeft) {
+				} else if (Level9Move.CarMoveRight) {
 						if (!(audio.pitch >= MaxPitch))
 								audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
 						

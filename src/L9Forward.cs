@@ -22,15 +22,13 @@ public class L9Forward : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		var ShowGUI_ = true;
-		
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		}
 		else {
 			guiTexture.enabled = false;
 		}	
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 		    
 		// Any finger on screen keeps the current state, and forward engages only when a touch
 		// begins on this button.

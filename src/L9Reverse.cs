@@ -19,15 +19,13 @@ public class L9Reverse : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		var ShowGUI_ = true;
-		
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		}
 		else {
 			guiTexture.enabled = false;
 		}	
-		if (ShowGUI == ShowGUI_) {
+		if (ShowGUI) {
 		    
 		if (Input.touchCount > 0)
 		{

@@ -30,8 +30,7 @@ public class Level10GUI : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-	bool toggle = true;	
-		if(TouchButtonsEnabledLocal == toggle)
+		if(TouchButtonsEnabledLocal)
 		{
 			// Buttons are drawn only when all five textures are assigned; PauseBtnTexture is not
 			// part of this check.

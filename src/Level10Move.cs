@@ -68,14 +68,12 @@ public class Level10Move : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-    	bool toggle = true;
-		
         CalculateVelocity();
         GetUserInput();
         GetCurrentspeed();
         
 
-        if (UserControlled == toggle)
+        if (UserControlled)
         {
             for (int i = 0; i <= Wheels.Length - 1; i++)
                 Wheels[i].rigidbody.AddTorque(Vector3.back * Velocity / WheelRadius[i] * 10 );
@@ -118,9 +116,7 @@ public class Level10Move : MonoBehaviour
 
     public virtual void CalculateVelocity()
     {
-    	bool toggle = true;
-    	
-		if(Level10GUI.TouchButtonsEnabledGlobal == toggle)
+		if(Level10GUI.TouchButtonsEnabledGlobal)
 		{
 	        // Velocity uses deltaTime, so with Acceleration 50, axis 1 and a 0.02 s step it is 10,
 	        // well under the MaxSpeed clamp.
@@ -156,11 +152,9 @@ public class Level10Move : MonoBehaviour
 
     public virtual void GetUserInput()
     {
-    	bool toggle = true;
-    	
         // Space or the handbrake flag locks all wheel rotation. Otherwise the flag is cleared
         // here, so it lasts only until the next physics step unless it is set again.
-        if (Input.GetKey(KeyCode.Space) || CarHandbrake == toggle )
+        if (Input.GetKey(KeyCode.Space) || CarHandbrake )
 			{
 				for (int i = 0; i <= Wheels.Length - 1; i++) {
 					((Rigidbody)Wheels[i].rigidbody).rigidbody.freezeRotation = true;
@@ -175,7 +169,7 @@ public class Level10Move : MonoBehaviour
 			}
         // R reloads the current scene, which resets the level completely.
         if (Input.GetKey(KeyCode.R))  Application.LoadLevel(Application.loadedLevel) ;
-        if (Input.GetKey(KeyCode.Z) || CarFlip == toggle ) FlipCar();
+        if (Input.GetKey(KeyCode.Z) || CarFlip ) FlipCar();
     }
 
     public virtual void FlipCar() 

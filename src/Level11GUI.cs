@@ -26,8 +26,7 @@ public class Level11GUI : MonoBehaviour
 
     void OnGUI()
 	{
-		bool i = true;
-		if(TouchButtonsEnabledLocal==i)
+		if(TouchButtonsEnabledLocal)
 		{
 			// With any texture unset no buttons are drawn, and the static flags keep their last
 			// values.

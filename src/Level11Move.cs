@@ -55,12 +55,11 @@ public class Level11Move : MonoBehaviour
 
 	public virtual void  FixedUpdate ()
 	{
-		bool i = true;
 		CalculateVelocity();
 		GetUserInput ();
 		GetCurrentspeed ();
 		
-		if(UserControlled==i){
+		if(UserControlled){
 			for(int j=0;j<= Wheels.Length-1;j++)
 				Wheels[j].rigidbody.AddTorque(Vector3.back *(Velocity / WheelRadius[j])*10);
 		}
@@ -84,8 +83,7 @@ public class Level11Move : MonoBehaviour
 
 	public virtual void  CalculateVelocity ()
 	{
-		bool i = true;
-		if(Level11GUI.TouchButtonsEnabledGlobal==i)
+		if(Level11GUI.TouchButtonsEnabledGlobal)
 		{
 			// Example: 50 × 1 × 0.02 × 10 = 10 at a 0.02 s step, well under the clamp of 130.
 			CurrentVelocity = Acceleration * InputGetAxis("Horizontal") * Time.deltaTime * 10;
@@ -118,8 +116,7 @@ public class Level11Move : MonoBehaviour
 
 	public virtual void  GetUserInput ()
 	{
-		bool i = true;
-		if(Input.GetKey(KeyCode.Space) || CarHandbrake==i)
+		if(Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for(int j=0;j<= Wheels.Length-1;j++)
 				Wheels[j].rigidbody.rigidbody.freezeRotation=true;
@@ -140,7 +137,7 @@ public class Level11Move : MonoBehaviour
 			Application.LoadLevel(Application.loadedLevel);
 		}
 		
-		if(Input.GetKey(KeyCode.Z) || CarFlip==i)	FlipCar();
+		if(Input.GetKey(KeyCode.Z) || CarFlip)	FlipCar();
 	}
 	
 	/// <summary>

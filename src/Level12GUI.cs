@@ -25,9 +25,8 @@ TouchButtonsEnabledGlobal=false;
 
 	public virtual void OnGUI () {
 
-			bool bTrue = true;
 
-			if (TouchButtonsEnabledLocal == bTrue) {
+			if (TouchButtonsEnabledLocal) {
 
 					// Drawing is skipped if any texture is missing. PauseBtnTexture is not part of
 					// this check.

@@ -66,13 +66,12 @@ CarFlip=false;
 
 	public virtual void FixedUpdate () {
 
-			bool bTrue = true;
 
 			CalculateVelocity ();
 			GetUserInput ();
 			GetCurrentspeed ();
 	 
-			if (UserControlled == bTrue) {
+			if (UserControlled) {
 
 					for (var counter = 0; counter <=  Wheels.Length - 1; counter++) {
 
@@ -106,9 +105,8 @@ CarFlip=false;
 
 public virtual void CalculateVelocity () {
 
-			bool bTrue = true;
 
-			if (Level12GUI.TouchButtonsEnabledGlobal == bTrue) {
+			if (Level12GUI.TouchButtonsEnabledGlobal) {
 
 
 					// Velocity scales with Time.deltaTime. With Acceleration 50 and axis 1 at a
@@ -147,9 +145,7 @@ public virtual void CalculateVelocity () {
 
 	
 	public virtual void GetUserInput () {
-			bool bTrue = true;
-
-			if (Input.GetKey(KeyCode.Space) || CarHandbrake == bTrue) {
+			if (Input.GetKey(KeyCode.Space) || CarHandbrake) {
 					for (var counter = 0; counter <=  Wheels.Length - 1; counter++) {
 								Wheels [counter].GetComponent<Rigidbody>().freezeRotation = true;
 					}
@@ -166,7 +162,7 @@ public virtual void CalculateVelocity () {
 				Application.LoadLevel(Application.loadedLevel); 
 			}
 
-			if (Input.GetKey (KeyCode.Z) || CarFlip == bTrue) {
+			if (Input.GetKey (KeyCode.Z) || CarFlip) {
 					FlipCar ();
 			}
 

@@ -23,8 +23,7 @@ public class Level13GUI : MonoBehaviour {
 	}
 	
 	public void  OnGUI (){
-		var ShowButtons = true;
-		if (TouchButtonsEnabledLocal == ShowButtons) {
+		if (TouchButtonsEnabledLocal) {
 						// Returns before anything is drawn if any of these textures is missing.
 						// The pause texture is not part of this check.
 						if (!LeftBtnTexture || !RightBtnTexture || !HandbrakeBtnTexture || !FlipBtnTexture || !ResetBtnTexture)

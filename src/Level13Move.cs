@@ -59,13 +59,12 @@ public class Level13Move : MonoBehaviour {
 	
 	public void  FixedUpdate (){
 		
-		var thisISs = true;
 		
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();
 		
-		if(UserControlled == thisISs){
+		if(UserControlled){
 			for(var i=0; i<=Wheels.Length-1;i++){
 				// Torque is velocity divided by wheel radius, so smaller wheels get more torque.
 				// For example, velocity 8.33 on a radius-0.5 wheel gives 166.6 along Vector3.back.
@@ -90,9 +89,7 @@ public class Level13Move : MonoBehaviour {
 	}
 	
 	public void CalculateVelocity (){
-		var CanUseTouches = true;
-		
-		if (Level13GUI.TouchButtonsEnabledGlobal == CanUseTouches) {
+		if (Level13GUI.TouchButtonsEnabledGlobal) {
 			// At a 0.02 s fixed step and full axis: 50 * 1 * 0.02 * 10 = 10, which is well under
 			// the ±130 clamp.
 			CurrentVelocity = Acceleration * InputGetAxis ("Horizontal") * Time.deltaTime * 10;
@@ -119,8 +116,7 @@ public class Level13Move : MonoBehaviour {
 	}
 	
 	public void GetUserInput(){
-		var h1 = true;		
-		if(Input.GetKey(KeyCode.Space) || CarHandbrake == h1){
+		if(Input.GetKey(KeyCode.Space) || CarHandbrake){
 			for(var i=0; i <= Wheels.Length-1; i++){
 				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
 			}
@@ -135,7 +131,7 @@ public class Level13Move : MonoBehaviour {
 		if(Input.GetKey(KeyCode.R)) 
 			Application.LoadLevel(Application.loadedLevel);
 
-		if(Input.GetKey(KeyCode.Z) || CarFlip == h1) FlipCar();
+		if(Input.GetKey(KeyCode.Z) || CarFlip) FlipCar();
 	}
 	
 	public void  FlipCar (){

@@ -38,8 +38,7 @@ public class Level14GUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
-		if ((this.TouchButtonsEnabledLocal == flag))
+		if ((this.TouchButtonsEnabledLocal))
 		{
 			// The pause texture is not checked here, so a missing pause texture does not stop the
 			// other buttons from being drawn.

@@ -100,11 +100,10 @@ public class Level14Move : MonoBehaviour
 	{
 		// Velocity is recomputed before the input step, so a handbrake freeze applies in the same
 		// physics step as the torque.
-		bool flag = true;
 		this.CalculateVelocity();
 		this.GetUserInput();
 		this.GetCurrentspeed();
-		if ((this.UserControlled == flag))
+		if ((this.UserControlled))
 		{
 			for (int i = 0; (i <= (this.Wheels.Length - 1)); i++)
 			{
@@ -136,8 +135,7 @@ public class Level14Move : MonoBehaviour
 
 	public virtual void CalculateVelocity()
 	{
-		bool flag = true;
-		if ((Level14GUI.TouchButtonsEnabledGlobal == flag))
+		if ((Level14GUI.TouchButtonsEnabledGlobal))
 		{
 			// Velocity scales with the frame time. Example: Acceleration 50, axis 1 and deltaTime
 			// 0.02 give 10, well below the clamp of MaxSpeed 130.
@@ -170,8 +168,7 @@ public class Level14Move : MonoBehaviour
 
 	public virtual void GetUserInput()
 	{
-		bool flag = true;
-		if ((Input.GetKey(KeyCode.Space) || (Level14Move.CarHandbrake == flag)))
+		if ((Input.GetKey(KeyCode.Space) || (Level14Move.CarHandbrake)))
 		{
 			for (int i = 0; (i <= (this.Wheels.Length - 1)); i++)
 			{
@@ -193,7 +190,7 @@ public class Level14Move : MonoBehaviour
 			// Holding R reloads the scene on every physics step until the key is released.
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		if ((Input.GetKey(KeyCode.Z) || (Level14Move.CarFlip == flag)))
+		if ((Input.GetKey(KeyCode.Z) || (Level14Move.CarFlip)))
 		{
 			this.FlipCar();
 		}

@@ -64,11 +64,10 @@ public class Level15Move : MonoBehaviour
 		
 		public virtual void FixedUpdate ()
 		{
-				bool zero = true;
 				CalculateVelocity ();
 				GetUserInput ();
 				GetCurrentspeed ();
-				if (UserControlled == zero) {
+				if (UserControlled) {
 						for (int i = 0; i <= Wheels.Length - 1; i++) {
 								// Torque is divided by the wheel's radius so different-sized
 								// wheels get matching rim speed; Vector3.back makes positive
@@ -108,8 +107,7 @@ public class Level15Move : MonoBehaviour
 		
 		public virtual void CalculateVelocity ()
 		{
-				bool zero = true;
-				if (Level15GUI.TouchButtonsEnabledGlobal == zero) {
+				if (Level15GUI.TouchButtonsEnabledGlobal) {
 						// Example: Acceleration 50, axis 1, fixed step 0.02 gives 50 * 1 * 0.02 *
 						// 10 = 10, well under the MaxSpeed clamp of 130.
 						CurrentVelocity = (Acceleration * InputGetAxis ("Horizontal")) * Time.deltaTime * 10.0f;
@@ -136,9 +134,8 @@ public class Level15Move : MonoBehaviour
 		
 		public virtual void GetUserInput ()
 		{
-				bool zero = true;
 				// The handbrake locks wheel rotation rather than applying a braking force.
-				if ((Input.GetKey (KeyCode.Space)) || (CarHandbrake == zero)) {
+				if ((Input.GetKey (KeyCode.Space)) || (CarHandbrake)) {
 						for (int i = 0; i <= Wheels.Length - 1; i++) {
 								(Wheels [i].GetComponent<Rigidbody>() as Rigidbody).freezeRotation = true;
 						}
@@ -151,7 +148,7 @@ public class Level15Move : MonoBehaviour
 				}
 				if (Input.GetKey (KeyCode.R))
 						Application.LoadLevel (Application.loadedLevel);
-				if ((Input.GetKey (KeyCode.Z)) || (CarFlip == zero))
+				if ((Input.GetKey (KeyCode.Z)) || (CarFlip))
 						FlipCar ();
 		}
 		

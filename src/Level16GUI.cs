@@ -26,8 +26,7 @@ public class Level16GUI : MonoBehaviour
 		
 		public virtual void OnGUI ()
 		{
-				bool zero = true;
-				if (TouchButtonsEnabledLocal == zero)
+				if (TouchButtonsEnabledLocal)
 				{
 						// Every texture except the pause one must be assigned or the whole control
 						// set is skipped.

@@ -25,10 +25,8 @@ public class Level18GUI : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag;
 
-		flag = true;
-		if (TouchButtonsEnabledLocal == flag)
+		if (TouchButtonsEnabledLocal)
 		{
 			// All five textures must be assigned or no touch button is drawn; the pause texture is
 			// not part of this check.

@@ -69,16 +69,14 @@ public class Level18Move : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		bool flag;
 		int i;
 
-		flag = true;
 		// Velocity is recomputed before input and torque so this step's torque uses this step's
 		// axis.
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();
-		if (UserControlled == flag)
+		if (UserControlled)
 		{
 			for (i = 0; i <= Extensions.get_length(Wheels) - 1; i++)
 			{
@@ -114,10 +112,8 @@ public class Level18Move : MonoBehaviour
 
 	public virtual void CalculateVelocity()
 	{
-		bool flag;
 		
-		flag = true;
-		if (Level18GUI.TouchButtonsEnabledGlobal == flag)
+		if (Level18GUI.TouchButtonsEnabledGlobal)
 		{
 			// Example: Acceleration 50, axis 1, delta 0.02 gives 50*1*0.02*10 = 10 before clamping
 			// to MaxSpeed.
@@ -156,12 +152,10 @@ public class Level18Move : MonoBehaviour
 
 	public virtual void GetUserInput()
 	{
-		bool flag;
 		int i;
 		int i2;
 
-		flag = true;
-		if (Input.GetKey(KeyCode.Space) || CarHandbrake == flag)
+		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (i = 0; i <= Extensions.get_length(Wheels) - 1; i++)
 			{
@@ -185,7 +179,7 @@ public class Level18Move : MonoBehaviour
 			Application.LoadLevel(Application.loadedLevel);
 		}
 		
-		if (Input.GetKey(KeyCode.Z) || CarFlip == flag)
+		if (Input.GetKey(KeyCode.Z) || CarFlip)
 		{
 			FlipCar();
 		}

@@ -25,15 +25,14 @@ public class Level1CarSoundController : MonoBehaviour
 	/// that takes about 0.8 s. When idle it falls back over about 0.56 s.
 	/// </summary>
 	public virtual void  FixedUpdate (){
-		var moving = true;
-		if (Level1Move.CarMoveLeft == moving)
+		if (Level1Move.CarMoveLeft)
 		{
 			// The cap is checked before adding, so pitch can go a step past MaxPitch.
 			if (!(audio.pitch >= MaxPitch))
 			audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;
 		}
 		else 
-		if (Level1Move.CarMoveRight == moving)
+		if (Level1Move.CarMoveRight)
 		{
 			if (!(audio.pitch >= MaxPitch))
 			audio.pitch = audio.pitch + Time.deltaTime / TimeToIncrease;

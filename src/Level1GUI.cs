@@ -22,8 +22,7 @@ public class Level1GUI : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		var enabledState = true;
-		if (TouchButtonsEnabledLocal == enabledState)
+		if (TouchButtonsEnabledLocal)
 		{
 			// If any button texture is missing, no touch buttons are drawn or handled. The pause
 			// texture is not part of this check.

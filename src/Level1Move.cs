@@ -64,11 +64,10 @@ public class Level1Move : MonoBehaviour
 	}
 	
 	public virtual void  FixedUpdate (){
-		var controlled = true;
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();
-		if (UserControlled == controlled)
+		if (UserControlled)
 		{
 			for (int i = 0; i <= Wheels.Length - 1; i++)
 				Wheels[i].rigidbody.AddTorque(Vector3.back * (Velocity / WheelRadius[i]) * 10);
@@ -93,8 +92,7 @@ public class Level1Move : MonoBehaviour
 	}
 	
 	public virtual void  CalculateVelocity (){
-		var touchEnabled = true;
-		if (Level1GUI.TouchButtonsEnabledGlobal == touchEnabled)
+		if (Level1GUI.TouchButtonsEnabledGlobal)
 		{
 			// With Acceleration 50, axis 1 and a 0.02 s step, Velocity is 50 × 1 × 0.02 × 10 = 10.
 			// That value is clamped to ±MaxSpeed.
@@ -127,9 +125,8 @@ public class Level1Move : MonoBehaviour
 	}
 	
 	public virtual void  GetUserInput (){
-		var pressed = true;
 		// Space or the touch handbrake locks every wheel's rotation until both are released.
-		if (Input.GetKey(KeyCode.Space) || CarHandbrake == pressed)
+		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (int i = 0; i <= Wheels.Length - 1; i++)
 				((Wheels[i].rigidbody)).rigidbody.freezeRotation = true;
@@ -142,7 +139,7 @@ public class Level1Move : MonoBehaviour
 		}
 		if (Input.GetKey(KeyCode.R))
 		Application.LoadLevel(Application.loadedLevel);
-		if (Input.GetKey(KeyCode.Z) || CarFlip == pressed)
+		if (Input.GetKey(KeyCode.Z) || CarFlip)
 		FlipCar();
 	}
 	

@@ -28,8 +28,7 @@ public class Level2CarSoundController : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool hasCarMoveLeft = true;
-        if (Level2Move.CarMoveLeft == hasCarMoveLeft)
+        if (Level2Move.CarMoveLeft)
         {
             if (audio.pitch < MaxPitch)
             {
@@ -40,7 +39,7 @@ public class Level2CarSoundController : MonoBehaviour
         }
         else
         {
-            if (Level2Move.CarMoveRight == hasCarMoveLeft)
+            if (Level2Move.CarMoveRight)
             {
                 if (audio.pitch < MaxPitch)
                 {

@@ -29,8 +29,7 @@ public class Level2GUI : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool hasTouchButtonsEnabledLocal = true;
-        if (TouchButtonsEnabledLocal == hasTouchButtonsEnabledLocal)
+        if (TouchButtonsEnabledLocal)
         {
             // Drawing stops if any needed texture is unassigned; the pause texture is not part of
             // this check.

@@ -77,12 +77,11 @@ public class Level2Move : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool hasUserControlled = true;
         // Velocity must be computed before torque is applied so this step uses the current input.
         CalculateVelocity();
         GetUserInput();
         GetCurrentspeed();
-        if (UserControlled == hasUserControlled)
+        if (UserControlled)
         {
             for (int i = 0; i <= Wheels.Length - 1; i++)
             {
@@ -131,8 +130,7 @@ public class Level2Move : MonoBehaviour
 
     public virtual void CalculateVelocity()
     {
-        bool hasTouchButtonsEnabledGlobal = true;
-        if (Level2GUI.TouchButtonsEnabledGlobal == hasTouchButtonsEnabledGlobal)
+        if (Level2GUI.TouchButtonsEnabledGlobal)
         {
             // Example: Acceleration 50, axis 1 and a 0.02 s step give 10, well under the MaxSpeed
             // clamp.
@@ -168,9 +166,8 @@ public class Level2Move : MonoBehaviour
 
     public virtual void GetUserInput()
     {
-        bool hasCarHandbrake = true;
         // Frozen wheel rotation acts as the handbrake while space or the touch flag is held.
-        if (Input.GetKey(KeyCode.Space) || CarHandbrake == hasCarHandbrake)
+        if (Input.GetKey(KeyCode.Space) || CarHandbrake)
         {
             for (int i = 0; i <= Wheels.Length - 1; i++)
             {
@@ -193,7 +190,7 @@ public class Level2Move : MonoBehaviour
         }
 
         // Flip repeats every physics step while held, lifting the car 0.2 units each time.
-        if (Input.GetKey(KeyCode.Z) || CarFlip == hasCarHandbrake)
+        if (Input.GetKey(KeyCode.Z) || CarFlip)
         {
             FlipCar();
         }

@@ -103,7 +103,6 @@ public void Start ()
 public void FixedUpdate () 
 {
 
-	bool go = true;
 
 	//call the function CalculateVelocity
 	CalculateVelocity();
@@ -111,7 +110,7 @@ public void FixedUpdate ()
 	GetCurrentspeed();
 
 	//if UserControlled is true, then add torque to all wheels
-	if(UserControlled == go)
+	if(UserControlled)
 	{
 		for (int i=0;i <= Wheels.Length-1; i++)
 		{
@@ -170,10 +169,8 @@ public float InputGetAxis (string axis)
 /// </summary>
 public void CalculateVelocity () 
 {
-	bool go = true;
-
 	//GUI buttons
-	if (Level3GUI.TouchButtonsEnabledGlobal == go)
+	if (Level3GUI.TouchButtonsEnabledGlobal)
 	{
 	
 	//InputGetAxis says to use the function above. Time.deltaTime makes the movement independent of the frame rate of the game, meaning that it always runs at
@@ -225,10 +222,9 @@ public void CalculateVelocity ()
 public void GetUserInput () 
 {
 
-	bool go = true;
 
 	//The space button acts as the car's handbrake, as does the GUI handbrake button.
-		if(Input.GetKey(KeyCode.Space) || CarHandbrake == go)
+		if(Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (int i=0;i <= Wheels.Length-1; i++)
 			{		
@@ -265,7 +261,7 @@ public void GetUserInput ()
 	
 	
 	//press z to flip the car if it's turned its roof to the ground
-	if(Input.GetKey(KeyCode.Z) || CarFlip == go)
+	if(Input.GetKey(KeyCode.Z) || CarFlip)
 	FlipCar();
 	
 

@@ -27,10 +27,9 @@ audio.volume = 1;
 public void FixedUpdate () 
 {
 
-bool go = true;
 
 //increase the pitch of the engine until you've reached max pitch
-if (Level4Move.CarMoveLeft == go)
+if (Level4Move.CarMoveLeft)
 {
 
 // Pitch steps past MaxPitch by up to one increment before it stops. Example: at 0.02 per step and
@@ -43,7 +42,7 @@ audio.pitch = (audio.pitch + (Time.deltaTime / TimeToIncrease));
 
 //also increase the pitch when driving in the other direction
 
-else if (Level4Move.CarMoveRight == go)
+else if (Level4Move.CarMoveRight)
 {
 
 if (audio.pitch >= MaxPitch) 

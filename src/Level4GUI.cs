@@ -36,10 +36,9 @@ TouchButtonsEnabledGlobal = TouchButtonsEnabledLocal;
 public void OnGUI () 
 {
 	
-bool go = true;
 
 	//call the gui buttons from the GUI function
-	if(TouchButtonsEnabledLocal == go)
+	if(TouchButtonsEnabledLocal)
 	 {
 	 
 

@@ -20,16 +20,14 @@ public class Level5CarSoundController : MonoBehaviour
 	/// </summary>
 	void FixedUpdate () 
 	{
-		bool Yes = true;
-		
-		if (Level5Move.CarMoveLeft == (Yes))
+		if (Level5Move.CarMoveLeft)
 		{
 		// The check happens before the step is added, so the pitch can end up slightly above
 		// MaxPitch or slightly below StartingPitch.
 		if (audio.pitch < MaxPitch)
 		audio.pitch = audio.pitch + (Time.deltaTime / TimeToIncrease);
 		}
-		else if (Level5Move.CarMoveRight == (Yes))
+		else if (Level5Move.CarMoveRight)
 		{
 		if (audio.pitch < MaxPitch)
 		audio.pitch = audio.pitch + (Time.deltaTime / TimeToIncrease);

@@ -29,9 +29,7 @@ public class Level5GUI : MonoBehaviour
     
     void OnGUI()
     {
-		bool Yes = true;
-			
-        if (TouchButtonsEnabledLocal == (Yes))
+        if (TouchButtonsEnabledLocal)
         {
             // If any texture is missing, no buttons are drawn. The pause texture is not part of
             // this check.

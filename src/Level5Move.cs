@@ -68,9 +68,8 @@ public class Level5Move : MonoBehaviour
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();
-		bool Yes = true;
 
-		if (UserControlled == (Yes))
+		if (UserControlled)
 		{
 			for (var i = 0; i <= Wheels.Length - 1; i++)
 				Wheels[i].rigidbody.AddTorque(Vector3.back * (Velocity / WheelRadius[i]) * 10);
@@ -110,9 +109,7 @@ public class Level5Move : MonoBehaviour
 
 	public void CalculateVelocity()
 	{
-		bool Yes = true;
-		
-		if (Level5GUI.TouchButtonsEnabledGlobal == (Yes))
+		if (Level5GUI.TouchButtonsEnabledGlobal)
 		{	
 		// Touch mode: the velocity scales with frame time. Example: Acceleration 50, axis 1 and
 		// deltaTime 0.02 give 10, which is then clamped to ±MaxSpeed.
@@ -122,7 +119,7 @@ public class Level5Move : MonoBehaviour
 		
 		// Keyboard mode also sets the direction flags that drive the engine pitch in the sound
 		// controller.
-		if (Level5GUI.TouchButtonsEnabledGlobal == (!Yes))
+		if (!Level5GUI.TouchButtonsEnabledGlobal)
 		{	
 		
 		CurrentVelocity = Acceleration * Input.GetAxis("Horizontal") * Time.deltaTime * 10;
@@ -151,11 +148,9 @@ public class Level5Move : MonoBehaviour
 
 	public void GetUserInput()
 	{
-		bool Yes = true;
-		
 		// The handbrake locks the rotation of every wheel. When it is released, the touch flag is
 		// cleared as well.
-		if (Input.GetKey(KeyCode.Space) || CarHandbrake == (Yes))
+		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (var i = 0; i <= Wheels.Length - 1; i++)
 				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
@@ -170,7 +165,7 @@ public class Level5Move : MonoBehaviour
 		if (Input.GetKey(KeyCode.R))
 			Application.LoadLevel(Application.loadedLevel);
 
-		if (Input.GetKey(KeyCode.Z) || CarFlip == (Yes))
+		if (Input.GetKey(KeyCode.Z) || CarFlip)
 			FlipCar();
 	}
 

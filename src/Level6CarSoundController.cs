@@ -21,14 +21,13 @@ public class Level6CarSoundController : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool value = true;
-		if (Level6Move.CarMoveLeft == value) {
+		if (Level6Move.CarMoveLeft) {
 			if (!(audio.pitch >= MaxPitch)) {
 				// With TimeToIncrease 1 the pitch goes from 1 to 1.8 in about 0.8 seconds of
 				// driving.
 				audio.pitch = (audio.pitch + (Time.deltaTime / TimeToIncrease));
 			}
-		} else if (Level6Move.CarMoveRight == value) {
+		} else if (Level6Move.CarMoveRight) {
 			if (!(audio.pitch >= MaxPitch)) {
 				audio.pitch = (audio.pitch + (Time.deltaTime / TimeToIncrease));
 			}

@@ -24,8 +24,7 @@ public class Level6GUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool value = true;
-		if (TouchButtonsEnabledLocal == value) {
+		if (TouchButtonsEnabledLocal) {
 			// The buttons are drawn only when all of these textures are assigned; the pause
 			// texture is not part of this check.
 			if ((UnityEngine.Object) LeftBtnTexture && (UnityEngine.Object) RightBtnTexture && (UnityEngine.Object) HandbrakeBtnTexture && (UnityEngine.Object) FlipBtnTexture && (UnityEngine.Object) ResetBtnTexture) {

@@ -59,11 +59,10 @@ public class Level6Move : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool value = true;
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();
-		if (UserControlled == value) {
+		if (UserControlled) {
 			for (int i = 0; i <= Wheels.Length - 1; i++) {
 				// Dividing by the radius keeps the rim speed close across wheels of different
 				// sizes, since angular speed is linear speed over radius.
@@ -91,8 +90,7 @@ public class Level6Move : MonoBehaviour
 
 	public virtual void CalculateVelocity()
 	{
-		bool value = true;
-		if (Level6GUI.TouchButtonsEnabledGlobal == value) {
+		if (Level6GUI.TouchButtonsEnabledGlobal) {
 			// For example, Acceleration 50, axis 1 and a step of 0.02 s give 10. The clamp to
 			// MaxSpeed only matters at large frame steps.
 			CurrentVelocity = Acceleration * InputGetAxis("Horizontal") * Time.deltaTime * 10;
@@ -118,10 +116,9 @@ public class Level6Move : MonoBehaviour
 
 	public virtual void GetUserInput()
 	{
-		bool value = true;
 		// Handbrake freezes the rotation of every wheel while it is held; releasing clears the
 		// flag.
-		if ((Input.GetKey(KeyCode.Space) || CarHandbrake == value)) {
+		if ((Input.GetKey(KeyCode.Space) || CarHandbrake)) {
 			for (int i = 0; i <= Wheels.Length - 1; i++) {
 				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
 			}
@@ -134,7 +131,7 @@ public class Level6Move : MonoBehaviour
 			if (Input.GetKey(KeyCode.R)) {
 				Application.LoadLevel(Application.loadedLevel);
 			}
-			if ((Input.GetKey(KeyCode.Z) || CarFlip == value)) {
+			if ((Input.GetKey(KeyCode.Z) || CarFlip)) {
 				FlipCar();
 			}
 		}

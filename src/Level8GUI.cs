@@ -25,9 +25,7 @@ public class Level8GUI : MonoBehaviour {
 	}
 
 	public virtual void  OnGUI (){
-		var TouchButtonsEnabledLocal_ = true;
-
-		if (TouchButtonsEnabledLocal == TouchButtonsEnabledLocal_) {
+		if (TouchButtonsEnabledLocal) {
 			// If any of these textures is missing, none of the buttons are drawn, and the pause
 			// button is not included in this check.
 			if (!LeftBtnTexture || !RightBtnTexture || !HandbrakeBtnTexture || !FlipBtnTexture || !ResetBtnTexture)

@@ -65,8 +65,7 @@ public class Level8Move : MonoBehaviour {
 		CalculateVelocity ();
 		GetUserInput ();
 		GetCurrentspeed ();
-		var UserControlled_ = true;
-		if (UserControlled == UserControlled_) {
+		if (UserControlled) {
 						//here we add the torque to the wheels
 						for (var i = 0; i <= Wheels.Length - 1; i ++) {
 				
@@ -95,10 +94,8 @@ public class Level8Move : MonoBehaviour {
 
 
 	public virtual void  CalculateVelocity (){
-		var TouchButtonsEnabledGlobal = true;
-	
 		
-		if (Level8GUI.TouchButtonsEnabledGlobal == TouchButtonsEnabledGlobal) {
+		if (Level8GUI.TouchButtonsEnabledGlobal) {
 			// Example: Acceleration 50, axis 1, deltaTime 0.02 gives 50*1*0.02*10 = 10. Velocity
 			// is recomputed from input every step, not accumulated.
 			CurrentVelocity = Acceleration * InputGetAxis ("Horizontal") * Time.deltaTime * 10;		
@@ -129,11 +126,9 @@ public class Level8Move : MonoBehaviour {
 	}
 
 	public virtual void  GetUserInput (){
-		var CarHandbrake_ = true;
-
 		// The handbrake locks wheel rotation while Space or the touch flag is held; releasing it
 		// clears the flag.
-		if (Input.GetKey (KeyCode.Space) || CarHandbrake == CarHandbrake_) {
+		if (Input.GetKey (KeyCode.Space) || CarHandbrake) {
 			for (var i = 0; i <= Wheels.Length - 1; i ++) {
 						Wheels [i].rigidbody.rigidbody.freezeRotation = true;
 				}
@@ -149,9 +144,8 @@ public class Level8Move : MonoBehaviour {
 			Application.LoadLevel (	Application.loadedLevel );
 		}
 
-		// CarHandbrake_ is simply true here, so the flip runs on every physics step while Z or the
-		// flip button is held.
-		if (Input.GetKey (KeyCode.Z) || CarFlip == CarHandbrake_) {
+		// The flip runs on every physics step while Z or the flip button is held.
+		if (Input.GetKey (KeyCode.Z) || CarFlip) {
 						FlipCar ();
 				}
 

@@ -25,9 +25,7 @@ public class Level9GUI : MonoBehaviour {
 	}
 	
 	public virtual void  OnGUI (){
-		var TouchButtonsEnabledLocal_ = true;
-		
-		if (TouchButtonsEnabledLocal == TouchButtonsEnabledLocal_) {
+		if (TouchButtonsEnabledLocal) {
 			// One missing texture here hides every button, and the pause texture is not part of
 			// this check.
 			if (!LeftBtnTexture || !RightBtnTexture || !HandbrakeBtnTexture || !FlipBtnTexture || !ResetBtnTexture)

@@ -67,14 +67,12 @@ public class Level9Move : MonoBehaviour {
 	}
 
 	public virtual void  FixedUpdate (){
-		var flag = true;
-		
 		CalculateVelocity();
 		GetUserInput();
 
 		GetCurrentspeed();
 		
-		if(UserControlled == flag){
+		if(UserControlled){
 			// With Acceleration 50, axis 1 and deltaTime 0.02, Velocity is 10. A wheel of radius
 			// 0.5 then gets torque 10/0.5*10 = 200 about Vector3.back.
 			for (var i=0; i<= Wheels.Length-1; i++)
@@ -104,15 +102,14 @@ public class Level9Move : MonoBehaviour {
 	}		  
 
 	public virtual void  CalculateVelocity (){
-		var flag  = true;
-		if (Level9GUI.TouchButtonsEnabledGlobal == flag) { 
+		if (Level9GUI.TouchButtonsEnabledGlobal) { 
 			CurrentVelocity = Acceleration*InputGetAxis("Horizontal") * Time.deltaTime * 10.0f;	
 			Velocity = Mathf.Clamp(CurrentVelocity, -MaxSpeed, MaxSpeed);
 			   
 		}
 		
 		// Only in keyboard mode are the animation direction flags set here.
-		if (Level9GUI.TouchButtonsEnabledGlobal == !flag) {
+		if (!Level9GUI.TouchButtonsEnabledGlobal) {
 			
 			CurrentVelocity = Acceleration*Input.GetAxis("Horizontal") * Time.deltaTime * 10.0f;	
 			Velocity = Mathf.Clamp(CurrentVelocity, -MaxSpeed, MaxSpeed);
@@ -134,8 +131,7 @@ public class Level9Move : MonoBehaviour {
 	}
 
 	public virtual void  GetUserInput (){
-		var flag  = true;
-		if (Input.GetKey(KeyCode.Space) || CarHandbrake == flag) {
+		if (Input.GetKey(KeyCode.Space) || CarHandbrake) {
 			for (var i=0; i<= Wheels.Length-1; i++)
 			Wheels[i].rigidbody.rigidbody.freezeRotation = true;
 		} else {
@@ -145,7 +141,7 @@ public class Level9Move : MonoBehaviour {
 		}
 		
 		if (Input.GetKey("r")) Application.LoadLevel(Application.loadedLevel);
-		if (Input.GetKey("z") || CarFlip == flag) FlipCar();
+		if (Input.GetKey("z") || CarFlip) FlipCar();
 	}
 
 	public virtual void  FlipCar (){

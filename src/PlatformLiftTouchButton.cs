@@ -20,15 +20,13 @@ public class PlatformLiftTouchButton : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool a = true;
-		
-		if (ShowGUI == a) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == a) {
+		if (ShowGUI) {
 			if (Input.touchCount > 0) {
 				for (int i = 0; i < Input.touchCount; i++) {
 					Touch b = Input.GetTouch(i);

@@ -12,11 +12,9 @@ public class ResumeGame : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool a = true;
-		
 		// After about 1 second of unpaused game time, audio resumes. Later pauses then wait 3
 		// seconds.
-		if (AudioListener.pause == a) {
+		if (AudioListener.pause) {
 			if (Timer > 0) {
 				Timer -= Time.deltaTime;
 			} else {

@@ -19,14 +19,6 @@ public class Brake15 : MonoBehaviour
 	[NonSerialized]
 	public static bool ShowGUI;
 
-	public Brake15()
-	{
-	}
-
-	static Brake15()
-	{
-	}
-
 	public virtual void Start()
 	{
 		Brake15.ShowGUI = true;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Brake18 : MonoBehaviour
@@ -76,8 +75,4 @@ public class Brake18 : MonoBehaviour
 	public void Main()
 	{
 	}
-
-        static Brake18()
-        {
-        }
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Brake19 : MonoBehaviour
@@ -72,8 +71,4 @@ public class Brake19 : MonoBehaviour
 	public void Main()
 	{
 	}
-
-        static Brake19()
-        {
-        }
 }

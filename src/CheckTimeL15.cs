@@ -14,10 +14,6 @@ public class CheckTimeL15 : MonoBehaviour
 
 	public GameObject BronzeTrophy;
 
-	public CheckTimeL15()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Thresholds are checked from high to low and each later match overwrites the one before,

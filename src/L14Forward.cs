@@ -17,14 +17,6 @@ public class L14Forward : MonoBehaviour
 	[NonSerialized]
 	public static bool ShowGUI;
 
-	public L14Forward()
-	{
-	}
-
-	static L14Forward()
-	{
-	}
-
 	public virtual void Start()
 	{
 		L14Forward.ShowGUI = true;

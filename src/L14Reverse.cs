@@ -17,14 +17,6 @@ public class L14Reverse : MonoBehaviour
 	[NonSerialized]
 	public static bool ShowGUI;
 
-	public L14Reverse()
-	{
-	}
-
-	static L14Reverse()
-	{
-	}
-
 	public virtual void Start()
 	{
 		L14Reverse.ShowGUI = true;

@@ -17,14 +17,6 @@ public class L15Forward : MonoBehaviour
 	[NonSerialized]
 	public static bool ShowGUI;
 
-	public L15Forward()
-	{
-	}
-
-	static L15Forward()
-	{
-	}
-
 	public virtual void Start()
 	{
 		L15Forward.ShowGUI = true;

@@ -17,14 +17,6 @@ public class L15Reverse : MonoBehaviour
 	[NonSerialized]
 	public static bool ShowGUI;
 
-	public L15Reverse()
-	{
-	}
-
-	static L15Reverse()
-	{
-	}
-
 	public virtual void Start()
 	{
 		L15Reverse.ShowGUI = true;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class L18Forward : MonoBehaviour
@@ -70,8 +69,4 @@ public class L18Forward : MonoBehaviour
 	public void Main()
 	{
 	}
-
-        static L18Forward()
-        {
-        }
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class L18Reverse : MonoBehaviour
@@ -73,8 +72,4 @@ public class L18Reverse : MonoBehaviour
 	public void Main()
 	{
 	}
-
-        static L18Reverse()
-        {
-        }
 }

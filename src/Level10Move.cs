@@ -91,9 +91,9 @@ public class Level10Move : MonoBehaviour
 
     public virtual float InputGetAxis(String axis)
     {
-        float axisv = Input.GetAxis(axis);
+        float value = Input.GetAxis(axis);
         // Real axis input above 0.005 wins; otherwise the static touch values are used.
-        if (Mathf.Abs(axisv) <= 0.005f)
+        if (Mathf.Abs(value) <= 0.005f)
         {
             switch (axis)
             {
@@ -111,7 +111,7 @@ public class Level10Move : MonoBehaviour
                     }
             }
         }
-        return axisv;
+        return value;
     }
 
     public virtual void CalculateVelocity()
@@ -157,14 +157,14 @@ public class Level10Move : MonoBehaviour
         if (Input.GetKey(KeyCode.Space) || CarHandbrake )
 			{
 				for (int i = 0; i <= Wheels.Length - 1; i++) {
-					((Rigidbody)Wheels[i].rigidbody).rigidbody.freezeRotation = true;
+					Wheels[i].rigidbody.freezeRotation = true;
 				}
             }
             else
 			{
             	CarHandbrake=false;
 				for (int i = 0; i <= Wheels.Length - 1; i++) {
-					((Rigidbody)Wheels[i].rigidbody).rigidbody.freezeRotation = false;
+					Wheels[i].rigidbody.freezeRotation = false;
 				}
 			}
         // R reloads the current scene, which resets the level completely.
@@ -191,9 +191,9 @@ public class Level10Move : MonoBehaviour
     
 	public virtual void Main()
 	{
-		CarBody = (GameObject) GameObject.Find("Body");
-		CenterOfMass = (GameObject) GameObject.Find("CoM");
-		Smoke = (GameObject) GameObject.Find("Smoke");
-		Ensemble = (GameObject) GameObject.Find("Ensemble");
+		CarBody = GameObject.Find("Body");
+		CenterOfMass = GameObject.Find("CoM");
+		Smoke = GameObject.Find("Smoke");
+		Ensemble = GameObject.Find("Ensemble");
 	}
 }

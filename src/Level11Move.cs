@@ -119,7 +119,7 @@ public class Level11Move : MonoBehaviour
 		if(Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for(int j=0;j<= Wheels.Length-1;j++)
-				Wheels[j].rigidbody.rigidbody.freezeRotation=true;
+				Wheels[j].rigidbody.freezeRotation=true;
 		}
 		else
 		{
@@ -127,7 +127,7 @@ public class Level11Move : MonoBehaviour
 			// while a press keeps setting it.
 			CarHandbrake=false;
 			for(int j=0;j<= Wheels.Length-1;j++)
-				Wheels[j].rigidbody.rigidbody.freezeRotation=false;
+				Wheels[j].rigidbody.freezeRotation=false;
 		}
 		
 		

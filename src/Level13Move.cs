@@ -118,13 +118,13 @@ public class Level13Move : MonoBehaviour {
 	public void GetUserInput(){
 		if(Input.GetKey(KeyCode.Space) || CarHandbrake){
 			for(var i=0; i <= Wheels.Length-1; i++){
-				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 			}
 		}else{
 			// The flag clears only when neither Space nor the button holds the brake.
 			CarHandbrake = false;
 			for(var j=0; j<= Wheels.Length-1; j++){
-				Wheels[j].rigidbody.rigidbody.freezeRotation = false;
+				Wheels[j].rigidbody.freezeRotation = false;
 			}
 		}
 			

@@ -25,10 +25,6 @@ public class Level14GUI : MonoBehaviour
 
 	public MenuManager menuManager;
 
-	public Level14GUI()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Copied every frame so Level14Move.CalculateVelocity can pick touch or keyboard input

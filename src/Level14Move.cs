@@ -63,10 +63,6 @@ public class Level14Move : MonoBehaviour
 		this.Acceleration = 50f;
 	}
 
-	static Level14Move()
-	{
-	}
-
 	/// <summary>
 	/// Smoke must have a ParticleAnimator and Wheels must be assigned before Awake, or later frames
 	/// throw.
@@ -103,7 +99,7 @@ public class Level14Move : MonoBehaviour
 		this.CalculateVelocity();
 		this.GetUserInput();
 		this.GetCurrentspeed();
-		if ((this.UserControlled))
+		if (this.UserControlled)
 		{
 			for (int i = 0; (i <= (this.Wheels.Length - 1)); i++)
 			{
@@ -117,35 +113,33 @@ public class Level14Move : MonoBehaviour
 	public virtual void Update()
 	{
 		// Smoke force follows the drive: a Velocity of 0.5 pushes the particles 10 units upward.
-		float num = (this.Velocity * 20f);
-		Vector3 vector = this.SmokeEmmiter.force;
-		float num2;
-		vector.y = (num2 = num);
-		Vector3 vector2;
-		this.SmokeEmmiter.force = (vector2 = vector);
+		float smokeForceY = (this.Velocity * 20f);
+		Vector3 force = this.SmokeEmmiter.force;
+		force.y = smokeForceY;
+		this.SmokeEmmiter.force = force;
 	}
 
 	public virtual float InputGetAxis(string axis)
 	{
-		float num = Input.GetAxis(axis);
+		float value = Input.GetAxis(axis);
 		// Keyboard or joystick input above 0.005 wins; otherwise the touch value stored in axisH
 		// or axisV is used, and any other axis name returns 0.
-		return ((Mathf.Abs(num) <= 0.005f) ? ((!(axis == "Horizontal")) ? ((!(axis == "Vertical")) ? 0 : Level14Move.axisV) : Level14Move.axisH) : num);
+		return ((Mathf.Abs(value) <= 0.005f) ? ((!(axis == "Horizontal")) ? ((!(axis == "Vertical")) ? 0 : Level14Move.axisV) : Level14Move.axisH) : value);
 	}
 
 	public virtual void CalculateVelocity()
 	{
-		if ((Level14GUI.TouchButtonsEnabledGlobal))
+		if (Level14GUI.TouchButtonsEnabledGlobal)
 		{
 			// Velocity scales with the frame time. Example: Acceleration 50, axis 1 and deltaTime
 			// 0.02 give 10, well below the clamp of MaxSpeed 130.
 			this.CurrentVelocity = (((this.Acceleration * this.InputGetAxis("Horizontal")) * Time.deltaTime) * 10f);
-			this.Velocity = Mathf.Clamp(this.CurrentVelocity, ((float)(0 - this.MaxSpeed)), ((float)this.MaxSpeed));
+			this.Velocity = Mathf.Clamp(this.CurrentVelocity, -this.MaxSpeed, this.MaxSpeed);
 		}
 		if (!Level14GUI.TouchButtonsEnabledGlobal)
 		{
 			this.CurrentVelocity = (((this.Acceleration * Input.GetAxis("Horizontal")) * Time.deltaTime) * 10f);
-			this.Velocity = Mathf.Clamp(this.CurrentVelocity, ((float)(0 - this.MaxSpeed)), ((float)this.MaxSpeed));
+			this.Velocity = Mathf.Clamp(this.CurrentVelocity, -this.MaxSpeed, this.MaxSpeed);
 			// Keyboard mode sets the direction flags that the engine sound reads; touch mode
 			// leaves them to the buttons.
 			if (!(Input.GetAxis("Horizontal") >= 0))
@@ -168,11 +162,11 @@ public class Level14Move : MonoBehaviour
 
 	public virtual void GetUserInput()
 	{
-		if ((Input.GetKey(KeyCode.Space) || (Level14Move.CarHandbrake)))
+		if ((Input.GetKey(KeyCode.Space) || Level14Move.CarHandbrake))
 		{
 			for (int i = 0; (i <= (this.Wheels.Length - 1)); i++)
 			{
-				(this.Wheels[i].rigidbody as Rigidbody).freezeRotation = true;
+				this.Wheels[i].rigidbody.freezeRotation = true;
 			}
 		}
 		else
@@ -182,7 +176,7 @@ public class Level14Move : MonoBehaviour
 			Level14Move.CarHandbrake = false;
 			for (int i = 0; (i <= (this.Wheels.Length - 1)); i++)
 			{
-				(this.Wheels[i].rigidbody as Rigidbody).freezeRotation = false;
+				this.Wheels[i].rigidbody.freezeRotation = false;
 			}
 		}
 		if (Input.GetKey(KeyCode.R))
@@ -190,7 +184,7 @@ public class Level14Move : MonoBehaviour
 			// Holding R reloads the scene on every physics step until the key is released.
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		if ((Input.GetKey(KeyCode.Z) || (Level14Move.CarFlip)))
+		if ((Input.GetKey(KeyCode.Z) || Level14Move.CarFlip))
 		{
 			this.FlipCar();
 		}
@@ -202,19 +196,17 @@ public class Level14Move : MonoBehaviour
 		this.Ensemble.transform.rotation = Quaternion.LookRotation(this.Ensemble.transform.forward);
 		// Raises the car 0.2 units so the wheels clear the ground; holding flip lifts it again on
 		// every step.
-		float num = (this.Car.transform.position.y + 0.2f);
+		float raisedY = (this.Car.transform.position.y + 0.2f);
 		Vector3 position = this.Car.transform.position;
-		float num2;
-		position.y = (num2 = num);
-		Vector3 vector;
-		this.Car.transform.position = (vector = position);
+		position.y = raisedY;
+		this.Car.transform.position = position;
 	}
 
 	public virtual void GetCurrentspeed()
 	{
 		// Rigidbody speed is in metres per second; times 3.6 gives km/h, truncated, so 10 m/s
 		// reads 36.
-		Level14Move.CurrentSpeed = ((int)(this.CarBody.rigidbody.velocity.magnitude * 3.6f));
+		Level14Move.CurrentSpeed = (int)(this.CarBody.rigidbody.velocity.magnitude * 3.6f);
 		this.CurrentSpeedInKmph = Level14Move.CurrentSpeed;
 	}
 

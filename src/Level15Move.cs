@@ -135,20 +135,20 @@ public class Level15Move : MonoBehaviour
 		public virtual void GetUserInput ()
 		{
 				// The handbrake locks wheel rotation rather than applying a braking force.
-				if ((Input.GetKey (KeyCode.Space)) || (CarHandbrake)) {
+				if ((Input.GetKey (KeyCode.Space)) || CarHandbrake) {
 						for (int i = 0; i <= Wheels.Length - 1; i++) {
-								(Wheels [i].GetComponent<Rigidbody>() as Rigidbody).freezeRotation = true;
+								Wheels [i].GetComponent<Rigidbody>().freezeRotation = true;
 						}
 				} else {
 						// Cleared here so the flag drops once neither key nor touch holds it.
 						CarHandbrake = false;
 						for (int i = 0; i <= Wheels.Length - 1; i++) {
-								(Wheels [i].GetComponent<Rigidbody>() as Rigidbody).freezeRotation = false;
+								Wheels [i].GetComponent<Rigidbody>().freezeRotation = false;
 						}
 				}
 				if (Input.GetKey (KeyCode.R))
 						Application.LoadLevel (Application.loadedLevel);
-				if ((Input.GetKey (KeyCode.Z)) || (CarFlip))
+				if ((Input.GetKey (KeyCode.Z)) || CarFlip)
 						FlipCar ();
 		}
 		

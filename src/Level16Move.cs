@@ -153,7 +153,7 @@ public class Level16Move : MonoBehaviour
                 int i = 0;
                 while (i <= this.Wheels.Length - 1)
                 {
-                    Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+                    Wheels[i].rigidbody.freezeRotation = true;
                     i++;
                 }
             }
@@ -165,7 +165,7 @@ public class Level16Move : MonoBehaviour
                 int i = 0;
                 while (i <= this.Wheels.Length - 1)
                 {
-                    Wheels[i].rigidbody.rigidbody.freezeRotation = false;
+                    Wheels[i].rigidbody.freezeRotation = false;
                     i++;
                 }
             }

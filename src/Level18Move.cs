@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable][RequireComponent(typeof(Rigidbody))]
 public class Level18Move : MonoBehaviour
@@ -47,7 +46,7 @@ public class Level18Move : MonoBehaviour
 		SmokeEmmiter = (ParticleAnimator)Smoke.GetComponent(typeof(ParticleAnimator));
 		// Sized from Wheels so Start can fill one radius per wheel; Wheels and WheelRadius must
 		// stay the same length.
-		WheelRadius = new float[Extensions.get_length(Wheels)];
+		WheelRadius = new float[Wheels.Length];
 	}
 
 	public void Start()
@@ -60,7 +59,7 @@ public class Level18Move : MonoBehaviour
 		// Center of mass comes from a marker object's local position, so the marker must be a
 		// child of the body.
 		CarBody.rigidbody.centerOfMass = CenterOfMass.transform.localPosition;
-		for (int i = 0; i <= Extensions.get_length(Wheels) - 1; i++)
+		for (int i = 0; i <= Wheels.Length - 1; i++)
 		{
 			WheelRadius[i] = ((SphereCollider)Wheels[i].GetComponent(typeof(SphereCollider))).radius;
 		}
@@ -78,7 +77,7 @@ public class Level18Move : MonoBehaviour
 		GetCurrentspeed();
 		if (UserControlled)
 		{
-			for (i = 0; i <= Extensions.get_length(Wheels) - 1; i++)
+			for (i = 0; i <= Wheels.Length - 1; i++)
 			{
 				// Torque scales inversely with radius: Velocity 10 on a 0.5 radius wheel gives
 				// 10/0.5*10 = 200 along back.
@@ -91,23 +90,22 @@ public class Level18Move : MonoBehaviour
 	{
 		float vel;
 		Vector3 force;
-		Vector3 _force;
 
 		// Smoke upward force follows signed Velocity, so reversing pushes smoke down.
 		vel = Velocity*20;
 		force = this.SmokeEmmiter.force;
-		force.y = _force.y = vel;
-		SmokeEmmiter.force = _force = force;
+		force.y = vel;
+		SmokeEmmiter.force = force;
 	}
 
 	public virtual float InputGetAxis(string axis)
 	{
-		float a;
+		float value;
 		
-		a = Input.GetAxis(axis);
+		value = Input.GetAxis(axis);
 		// A keyboard axis within 0.005 of zero falls back to the touch axis, so either source can
 		// drive.
-		return Mathf.Abs(a) <= 0.005f ? axis != "Horizontal" ? axis != "Vertical" ? 0 : axisV : axisH : a;
+		return Mathf.Abs(value) <= 0.005f ? axis != "Horizontal" ? axis != "Vertical" ? 0 : axisV : axisH : value;
 	}
 
 	public virtual void CalculateVelocity()
@@ -153,13 +151,12 @@ public class Level18Move : MonoBehaviour
 	public virtual void GetUserInput()
 	{
 		int i;
-		int i2;
 
 		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
-			for (i = 0; i <= Extensions.get_length(Wheels) - 1; i++)
+			for (i = 0; i <= Wheels.Length - 1; i++)
 			{
-				this.Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+				this.Wheels[i].rigidbody.freezeRotation = true;
 			}
 		}
 		else
@@ -167,9 +164,9 @@ public class Level18Move : MonoBehaviour
 			// Clearing here releases a handbrake flag left set by a touch script once no key or
 			// button holds it.
 			CarHandbrake = false;
-			for (i2 = 0; i2 <= Extensions.get_length(Wheels) - 1; i2++)
+			for (i = 0; i <= Wheels.Length - 1; i++)
 			{
-				this.Wheels[i2].rigidbody.rigidbody.freezeRotation = false;
+				this.Wheels[i].rigidbody.freezeRotation = false;
 			}
 		}
 		
@@ -189,15 +186,14 @@ public class Level18Move : MonoBehaviour
 	{
 		float y;
 		Vector3 pos;
-		Vector3 _pos;
 
 		// Keeps the facing direction but rebuilds rotation with world up, clearing roll; the lift
 		// of 0.2 repeats every step the flip is held.
 		this.Ensemble.transform.rotation = Quaternion.LookRotation(this.Ensemble.transform.forward);
 		y = this.Car.transform.position.y + 0.2f;
 		pos = this.Car.transform.position;
-		pos.y = _pos.y = y;
-		this.Car.transform.position = _pos = pos;
+		pos.y = y;
+		this.Car.transform.position = pos;
 	}
 
 	public virtual void GetCurrentspeed()

@@ -129,13 +129,13 @@ public class Level1Move : MonoBehaviour
 		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (int i = 0; i <= Wheels.Length - 1; i++)
-				((Wheels[i].rigidbody)).rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 		}
 		else 
 		{
 			CarHandbrake = false;
 			for (int i = 0; i <= Wheels.Length - 1; i++)
-				((Wheels[i].rigidbody)).rigidbody.freezeRotation = false;
+				Wheels[i].rigidbody.freezeRotation = false;
 		}
 		if (Input.GetKey(KeyCode.R))
 		Application.LoadLevel(Application.loadedLevel);

@@ -168,7 +168,7 @@ public class Level20Move : MonoBehaviour {
 		{
 			for(var i =0; i<=Wheels.Length-1; i++)
 			{
-				(Wheels[i].rigidbody).rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 			}
 		}
 		else{
@@ -177,7 +177,7 @@ public class Level20Move : MonoBehaviour {
 			CarHandbrake = false;
 			for(var j =0; j<=Wheels.Length-1; j++)
 			{
-				(Wheels[j].rigidbody).rigidbody.freezeRotation = false;
+				Wheels[j].rigidbody.freezeRotation = false;
 			}
 		}
 		

@@ -153,13 +153,13 @@ public class Level5Move : MonoBehaviour
 		if (Input.GetKey(KeyCode.Space) || CarHandbrake)
 		{
 			for (var i = 0; i <= Wheels.Length - 1; i++)
-				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 		}
 		else
 		{
 			CarHandbrake = false;
 			for (var i = 0; i <= Wheels.Length - 1; i++)
-				Wheels[i].rigidbody.rigidbody.freezeRotation = false;
+				Wheels[i].rigidbody.freezeRotation = false;
 
 		}
 		if (Input.GetKey(KeyCode.R))

@@ -74,9 +74,9 @@ public class Level6Move : MonoBehaviour
 	public virtual void Update()
 	{
 		// The smoke's upward force follows the drive velocity, so reversing pushes it downward.
-		float damintensity = Velocity * 20;
+		float smokeForceY = Velocity * 20;
 		Vector3 vec = SmokeEmmiter.force;
-		vec.y = damintensity;
+		vec.y = smokeForceY;
 		SmokeEmmiter.force = vec;
 	}
 
@@ -120,12 +120,12 @@ public class Level6Move : MonoBehaviour
 		// flag.
 		if ((Input.GetKey(KeyCode.Space) || CarHandbrake)) {
 			for (int i = 0; i <= Wheels.Length - 1; i++) {
-				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 			}
 		} else {
 				CarHandbrake = false;
 			for (int i = 0; i <= Wheels.Length - 1; i++) {
-				Wheels[i].rigidbody.rigidbody.freezeRotation = false;
+				Wheels[i].rigidbody.freezeRotation = false;
 			}
 			}
 			if (Input.GetKey(KeyCode.R)) {

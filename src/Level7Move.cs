@@ -147,12 +147,12 @@ public class Level7Move : MonoBehaviour {
 			for(var i=0; i <= Wheels.Length-1; i++){
 				// Freezing rotation on every wheel acts as the handbrake for as long as space is
 				// held or the flag is set.
-				Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+				Wheels[i].rigidbody.freezeRotation = true;
 			}
 		else{
 			CarHandbrake = false;
 			for(var i=0; i <= Wheels.Length-1; i++){
-				Wheels[i].rigidbody.rigidbody.freezeRotation = false;
+				Wheels[i].rigidbody.freezeRotation = false;
 			}
 		}
 			

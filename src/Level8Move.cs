@@ -130,12 +130,12 @@ public class Level8Move : MonoBehaviour {
 		// clears the flag.
 		if (Input.GetKey (KeyCode.Space) || CarHandbrake) {
 			for (var i = 0; i <= Wheels.Length - 1; i ++) {
-						Wheels [i].rigidbody.rigidbody.freezeRotation = true;
+						Wheels [i].rigidbody.freezeRotation = true;
 				}
 				} else {
 						CarHandbrake = false;
 						for (var i = 0; i <= Wheels.Length - 1; i ++) {
-								Wheels [i].rigidbody.rigidbody.freezeRotation = false;
+								Wheels [i].rigidbody.freezeRotation = false;
 						}
 				}
 

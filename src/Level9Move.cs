@@ -90,11 +90,11 @@ public class Level9Move : MonoBehaviour {
 	}
 
 	public virtual float  InputGetAxis ( string axis  ){
-		var d = Input.GetAxis(axis);
+		var value = Input.GetAxis(axis);
 		// Keyboard input wins only beyond the 0.005 dead zone. Otherwise the on-screen button
 		// value is used.
-		if( Mathf.Abs(d) > 0.005f)
-			return d;
+		if( Mathf.Abs(value) > 0.005f)
+			return value;
 		if (axis == "Horizontal") return axisH;
 		if (axis == "Vertical") return axisV;
 		   
@@ -133,11 +133,11 @@ public class Level9Move : MonoBehaviour {
 	public virtual void  GetUserInput (){
 		if (Input.GetKey(KeyCode.Space) || CarHandbrake) {
 			for (var i=0; i<= Wheels.Length-1; i++)
-			Wheels[i].rigidbody.rigidbody.freezeRotation = true;
+			Wheels[i].rigidbody.freezeRotation = true;
 		} else {
 			CarHandbrake = false;
 			for (var i=0; i<= Wheels.Length-1; i++)
-			Wheels[i].rigidbody.rigidbody.freezeRotation = false;
+			Wheels[i].rigidbody.freezeRotation = false;
 		}
 		
 		if (Input.GetKey("r")) Application.LoadLevel(Application.loadedLevel);

@@ -45,8 +45,4 @@ public class LevelUnlocker : MonoBehaviour
 		// This is written after timeScale is set to 0. PlayerPrefs writes do not depend on time.
 		PlayerPrefs.SetInt("UnlockLevel" + UnlockLevelID, 1);
 	}
-	
-	public LevelUnlocker ()
-	{
-	}
 }

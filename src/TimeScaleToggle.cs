@@ -18,8 +18,4 @@ public class TimeScaleToggle : MonoBehaviour
 		}
 		AudioListener.pause = true;
 	}
-	
-	public TimeScaleToggle ()
-	{
-	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class TimerScript : MonoBehaviour
@@ -57,7 +56,7 @@ public class TimerScript : MonoBehaviour
 			RestartButton.SetActive(false);
 		}
 		// The "0" format rounds to whole seconds, so 14.6 shows as "15".
-		GameObject.Find("TimerText").guiText.text = RuntimeServices.op_Addition(string.Empty, timer.ToString("0"));
+		GameObject.Find("TimerText").guiText.text = "" + timer.ToString("0");
 		// The red timer shows at 15 s or less. Starting at 15, that means from the first frame.
 		if (!(timer > 15))
 		{

@@ -32,7 +32,7 @@ public class Brake1 : MonoBehaviour
 				Touch touch = Input.GetTouch(i);
 				// A hold engages the brake only on the frame a touch begins inside the button.
 				// Later frames of the same hold change nothing.
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest((Vector3) touch.position))
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					guiTexture.texture = activeTexture;
 					Forward.SetActive(false);

@@ -31,7 +31,7 @@ public class Brake10 : MonoBehaviour
 				Touch touch = Input.GetTouch(i);
 				// The brake engages only on the frame a touch begins on the button, and it stays
 				// on until every finger lifts.
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest((Vector3) touch.position))
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					guiTexture.texture = activeTexture;
 					Forward.SetActive(false);

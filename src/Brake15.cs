@@ -26,7 +26,7 @@ public class Brake15 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((Brake15.ShowGUI))
+		if (Brake15.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -34,7 +34,7 @@ public class Brake15 : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((Brake15.ShowGUI))
+		if (Brake15.ShowGUI)
 		{
 			if ((Input.touchCount > 0))
 			{

@@ -24,7 +24,7 @@ public class L14Forward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((L14Forward.ShowGUI))
+		if (L14Forward.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -32,7 +32,7 @@ public class L14Forward : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L14Forward.ShowGUI))
+		if (L14Forward.ShowGUI)
 		{
 			if ((Input.touchCount > 0))
 			{

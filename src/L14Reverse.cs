@@ -24,7 +24,7 @@ public class L14Reverse : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((L14Reverse.ShowGUI))
+		if (L14Reverse.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -32,7 +32,7 @@ public class L14Reverse : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L14Reverse.ShowGUI))
+		if (L14Reverse.ShowGUI)
 		{
 			if ((Input.touchCount > 0))
 			{

@@ -29,7 +29,7 @@ public class L15CarSoundController : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if ((Level15Move.CarMoveLeft))
+		if (Level15Move.CarMoveLeft)
 		{
 			if ((this.audio.pitch >= this.MaxPitch))
 			{
@@ -41,7 +41,7 @@ public class L15CarSoundController : MonoBehaviour
 				this.audio.pitch = (this.audio.pitch + (Time.deltaTime / this.TimeToIncrease));
 			}
 		}
-		else if ((Level15Move.CarMoveRight))
+		else if (Level15Move.CarMoveRight)
 		{
 			if ((this.audio.pitch >= this.MaxPitch))
 			{

@@ -24,7 +24,7 @@ public class L15Forward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((L15Forward.ShowGUI))
+		if (L15Forward.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -32,7 +32,7 @@ public class L15Forward : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L15Forward.ShowGUI))
+		if (L15Forward.ShowGUI)
 		{
 			if ((Input.touchCount > 0))
 			{

@@ -24,7 +24,7 @@ public class L15Reverse : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((L15Reverse.ShowGUI))
+		if (L15Reverse.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -32,7 +32,7 @@ public class L15Reverse : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if ((L15Reverse.ShowGUI))
+		if (L15Reverse.ShowGUI)
 		{
 			if ((Input.touchCount > 0))
 			{

@@ -31,7 +31,7 @@ public class L1Forward : MonoBehaviour
 				Touch touch = Input.GetTouch(i);
 				// Drive starts only on the frame a touch begins on the button. It stays on until
 				// every touch ends.
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest((Vector3) touch.position))
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					guiTexture.texture = activeTexture;
 					Reverse.SetActive(false);

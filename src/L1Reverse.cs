@@ -31,7 +31,7 @@ public class L1Reverse : MonoBehaviour
 				Touch touch = Input.GetTouch(i);
 				// Drive starts only on the frame a touch begins on the button, and it stays on
 				// until all touches end.
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest((Vector3) touch.position))
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					guiTexture.texture = activeTexture;
 					Forward.SetActive(false);

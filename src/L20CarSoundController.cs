@@ -22,7 +22,7 @@ public class L20CarSoundController : MonoBehaviour
 
     public virtual void Start()
     {
-        audio.pitch = (float)StartingPitch;
+        audio.pitch = StartingPitch;
         audio.volume = 1f;
     }
 

@@ -34,7 +34,7 @@ public class Level14GUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if ((this.TouchButtonsEnabledLocal))
+		if (this.TouchButtonsEnabledLocal)
 		{
 			// The pause texture is not checked here, so a missing pause texture does not stop the
 			// other buttons from being drawn.
@@ -44,19 +44,19 @@ public class Level14GUI : MonoBehaviour
 			}
 			// The left button's branch also draws the right button, so it stays visible while left
 			// is held; otherwise only the else-if draws it.
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), (float)80, (float)80), this.LeftBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 230, Screen.height - 150, 80, 80), this.LeftBtnTexture, this.TransparentStyle))
 			{
 				Level14Move.axisH = -1;
 				Level14Move.CarMoveLeft = true;
 				Level14Move.CarMoveRight = false;
-				GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), (float)80, (float)80), this.RightBtnTexture, this.TransparentStyle);
+				GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 150, 80, 80), this.RightBtnTexture, this.TransparentStyle);
 			}
-			else if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), (float)80, (float)80), this.RightBtnTexture, this.TransparentStyle))
+			else if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 150, 80, 80), this.RightBtnTexture, this.TransparentStyle))
 			{
 				Level14Move.axisH = 1;
 				Level14Move.CarMoveRight = true;
 				Level14Move.CarMoveLeft = false;
-				GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), (float)80, (float)80), this.LeftBtnTexture, this.TransparentStyle);
+				GUI.RepeatButton(new Rect(Screen.width - 230, Screen.height - 150, 80, 80), this.LeftBtnTexture, this.TransparentStyle);
 			}
 			else
 			{
@@ -66,7 +66,7 @@ public class Level14GUI : MonoBehaviour
 				Level14Move.CarMoveLeft = false;
 				Level14Move.CarMoveRight = false;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 250), (float)80, (float)80), this.HandbrakeBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 250, 80, 80), this.HandbrakeBtnTexture, this.TransparentStyle))
 			{
 				Level14Move.CarHandbrake = true;
 			}
@@ -74,7 +74,7 @@ public class Level14GUI : MonoBehaviour
 			{
 				Level14Move.CarHandbrake = false;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 350), (float)80, (float)80), this.FlipBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 350, 80, 80), this.FlipBtnTexture, this.TransparentStyle))
 			{
 				Level14Move.CarFlip = true;
 			}
@@ -84,7 +84,7 @@ public class Level14GUI : MonoBehaviour
 			}
 			// Pausing sets timeScale to 0, which stops FixedUpdate and the driving torque until
 			// something sets it back.
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 450), (float)80, (float)80), this.PauseBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 450, 80, 80), this.PauseBtnTexture, this.TransparentStyle))
 			{
 				this.menuManager.gameObject.SetActive(true);
 				Time.timeScale = 0f;

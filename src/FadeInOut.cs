@@ -21,9 +21,9 @@ public class FadeInOut : MonoBehaviour
 		// fps, t grows by about 0.0083 per frame.
 		for (float t = 0; t < 1; t += Time.deltaTime * speed) {
 			float a = Mathf.Lerp(startLevel, endLevel, t);
-			UnityEngine.Color x = myGUItexture.color;
-			x.a = a;
-			myGUItexture.color = x;
+			Color color = myGUItexture.color;
+			color.a = a;
+			myGUItexture.color = color;
 			
 			yield return null;
 		}

@@ -27,7 +27,7 @@ public class Level6GUI : MonoBehaviour
 		if (TouchButtonsEnabledLocal) {
 			// The buttons are drawn only when all of these textures are assigned; the pause
 			// texture is not part of this check.
-			if ((UnityEngine.Object) LeftBtnTexture && (UnityEngine.Object) RightBtnTexture && (UnityEngine.Object) HandbrakeBtnTexture && (UnityEngine.Object) FlipBtnTexture && (UnityEngine.Object) ResetBtnTexture) {
+			if (LeftBtnTexture && RightBtnTexture && HandbrakeBtnTexture && FlipBtnTexture && ResetBtnTexture) {
 				// A RepeatButton returns true on every frame it is held. The other direction
 				// button is still drawn in each branch so it stays on screen while this one is
 				// held.

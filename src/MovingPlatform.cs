@@ -38,8 +38,8 @@ public class MovingPlatform : MonoBehaviour
 	
 	public virtual void OnDrawGizmos ()
 	{
-		UnityEngine.Gizmos.color = UnityEngine.Color.green;
-		UnityEngine.Gizmos.DrawWireCube(startTransform.position, platform.localScale);
+		Gizmos.color = Color.green;
+		Gizmos.DrawWireCube(startTransform.position, platform.localScale);
 		Gizmos.color = Color.red;
 		Gizmos.DrawWireCube(endTransform.position, platform.localScale);
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-[RequireComponent(typeof(UnityEngine.AudioSource))]
+[RequireComponent(typeof(AudioSource))]
 public class SetVolume : MonoBehaviour
 {
 	public float VolumeLevel;

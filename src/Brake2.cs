@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// This is the brake button. It writes to the Level2Move statics, not Level19Move, and it hides
+/// This is the brake button. It writes to the Level2Move statics, and it hides
 /// both drive buttons while it is pressed.
 /// </summary>
 public class Brake2 : MonoBehaviour {

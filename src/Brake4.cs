@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Handbrake touch button for the Level5 scene's sibling, driving the Level4Move statics.
+/// Touch handbrake for the Level4 scene, driving the Level4Move statics.
 /// </summary>
 public class Brake4 : MonoBehaviour {
 

@@ -22,7 +22,6 @@ public virtual void Start () {
 	
 public virtual void Update () {
 
-
 			if (ShowGUI) {
 
 					guiTexture.enabled = true;

@@ -27,7 +27,6 @@ ShowGUI = true;
 // Update is called once per frame
 public void Update () {
 
-
 if (ShowGUI)
 guiTexture.enabled = true;
 else guiTexture.enabled = false;

@@ -30,10 +30,10 @@ public class FlipButton : MonoBehaviour
 		if (ShowGUI) {
 			if (Input.touchCount > 0) {
 				for (int i = 0; i < Input.touchCount; i++) {
-					Touch b = Input.GetTouch(i);
+					Touch touch = Input.GetTouch(i);
 					// Only touches that begin on the texture count, so a held finger fires just
 					// once.
-					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+					if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position)) {
 						this.Flip.active = false;
 					}
 				}

@@ -19,7 +19,6 @@ public class L12CarSoundController : MonoBehaviour {
 	/// </summary>
 	public virtual void FixedUpdate () {
 
-
 			if (Level12Move.CarMoveLeft) {
 					
 				if (audio.pitch < MaxPitch)

@@ -18,7 +18,6 @@ public class L13CarSoundController : MonoBehaviour {
 	
 	public void FixedUpdate (){
 		
-		
 		if(Level13Move.CarMoveLeft){
 			if (audio.pitch < MaxPitch){
 				// With TimeToIncrease 1 the pitch climbs about 1 per second, so going from 1 to

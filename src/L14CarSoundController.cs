@@ -17,7 +17,6 @@ public class L14CarSoundController : MonoBehaviour {
 	
 	public void FixedUpdate (){
 		
-		
 		if(Level14Move.CarMoveLeft){
 			if (audio.pitch < MaxPitch){
 				audio.pitch = audio.pitch + Time.deltaTime/TimeToIncrease;

@@ -30,7 +30,6 @@ public class L4Forward : MonoBehaviour
 	{
 
 
-
 	
 	
 	if (ShowGUI)

@@ -29,7 +29,6 @@ public class L4Reverse : MonoBehaviour
 		public void Update () {
 		
 
-
 		
 		
 		if (ShowGUI)

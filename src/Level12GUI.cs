@@ -25,7 +25,6 @@ TouchButtonsEnabledGlobal=false;
 
 	public virtual void OnGUI () {
 
-
 			if (TouchButtonsEnabledLocal) {
 
 					// Drawing is skipped if any texture is missing. PauseBtnTexture is not part of

@@ -66,7 +66,6 @@ CarFlip=false;
 
 	public virtual void FixedUpdate () {
 
-
 			CalculateVelocity ();
 			GetUserInput ();
 			GetCurrentspeed ();
@@ -104,7 +103,6 @@ CarFlip=false;
 	}
 
 public virtual void CalculateVelocity () {
-
 
 			if (Level12GUI.TouchButtonsEnabledGlobal) {
 

@@ -59,7 +59,6 @@ public class Level13Move : MonoBehaviour {
 	
 	public void  FixedUpdate (){
 		
-		
 		CalculateVelocity();
 		GetUserInput();
 		GetCurrentspeed();

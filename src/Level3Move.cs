@@ -103,7 +103,6 @@ public void Start ()
 public void FixedUpdate () 
 {
 
-
 	//call the function CalculateVelocity
 	CalculateVelocity();
 	GetUserInput();
@@ -221,7 +220,6 @@ public void CalculateVelocity ()
 /// </summary>
 public void GetUserInput () 
 {
-
 
 	//The space button acts as the car's handbrake, as does the GUI handbrake button.
 		if(Input.GetKey(KeyCode.Space) || CarHandbrake)

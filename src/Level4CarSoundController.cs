@@ -27,7 +27,6 @@ audio.volume = 1;
 public void FixedUpdate () 
 {
 
-
 //increase the pitch of the engine until you've reached max pitch
 if (Level4Move.CarMoveLeft)
 {

@@ -36,7 +36,6 @@ TouchButtonsEnabledGlobal = TouchButtonsEnabledLocal;
 public void OnGUI () 
 {
 	
-
 	//call the gui buttons from the GUI function
 	if(TouchButtonsEnabledLocal)
 	 {

@@ -93,7 +93,6 @@ public void Start ()
 public void FixedUpdate () 
 {
 
-
 	//call the function CalculateVelocity
 	CalculateVelocity();
 	GetUserInput();
@@ -200,7 +199,6 @@ public void CalculateVelocity ()
 
 public void GetUserInput () 
 {
-
 
 	//The space button acts as the car's handbrake, as does the GUI handbrake button.
 		if(Input.GetKey(KeyCode.Space) || CarHandbrake)

@@ -29,10 +29,10 @@ public class PlatformLiftButton : MonoBehaviour
 		if (ShowGUI) {
 			if (Input.touchCount > 0) {
 				for (int i = 0; i < Input.touchCount; i++) {
-					Touch b = Input.GetTouch(i);
+					Touch touch = Input.GetTouch(i);
 					// The move happens only on the frame a touch begins, so each tap moves the
 					// platform by Speed times deltaTime.
-					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+					if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position)) {
 						guiTexture.texture = activeTexture;
 						PlatformControl.transform.Translate(Vector3.up * Speed * Time.deltaTime, Space.World);
 					}

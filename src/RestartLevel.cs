@@ -26,8 +26,8 @@ public class RestartLevel : MonoBehaviour
 		if (ShowGUI) {
 			if (Input.touchCount > 0) {
 				for (int i = 0; i < Input.touchCount; i++) {
-					Touch b = Input.GetTouch(i);
-					if (b.phase == TouchPhase.Began && guiTexture.HitTest(b.position)) {
+					Touch touch = Input.GetTouch(i);
+					if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position)) {
 						// The death count is reset before the same scene is reloaded.
 						PlayerDeathCounter.PlayerDeaths = 0;
 						Application.LoadLevel(Application.loadedLevel);
